@@ -1,0 +1,5 @@
+namespace PRITAVIO.Business;
+
+public class Resource : _Microsoft.Android.Resource.Designer.Resource
+{
+}

@@ -1,0 +1,12 @@
+using Microsoft.Maui;
+
+namespace PritaVio;
+
+public partial class CViewCell : Microsoft.Maui.Controls.ViewCell
+{
+    public CViewCell()
+	{
+        // Subscribed in the constructor so the first handler attachment also raises the event.
+        HandlerChanged += CExpandableViewCell_HandlerChanged;
+    }
+}

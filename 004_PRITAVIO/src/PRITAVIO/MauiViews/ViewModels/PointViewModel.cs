@@ -1,0 +1,124 @@
+using PritaVio.Business;
+using PritaVio.Common;
+using PritaVio.Models;
+using Mopups.Services;
+using PritaVio.MauiViews.Models;
+using PritaVio.MauiViews.ViewModels.Base;
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Linq;
+using System.Threading.Tasks;
+using System.Windows.Input;
+
+namespace PritaVio.MauiViews.ViewModels
+{
+    /// <summary>
+    /// Loads the signed-in member's point history and sales history into two display lists, each
+    /// sorted newest first.
+    /// </summary>
+    public class PointViewModel : BaseViewModel
+    {
+        public ObservableCollection<PointModel> _PointItems = new();
+         public ObservableCollection<PointModel> _transactionDocHistory = new();
+        public ICommand TapCommand { get; private set; }
+
+        /// <summary>
+        /// The command is created before the loads start so TapCommand is already set when the view
+        /// binds; both loads run in the background and return at once.
+        /// </summary>
+        public PointViewModel()
+        {
+            CommandInit2();
+            // The two loads run concurrently and share IsBusy, so whichever finishes first clears
+            // it while the other may still be loading.
+            LoadPointHistory();
+            LoadTransactionDocHistory(); 
+        }
+
+     
+
+        public ObservableCollection<PointModel> PointItems
+        {
+            get { return _PointItems; }
+            set { _PointItems = value; }
+        }
+
+        public ObservableCollection<PointModel> TransactionDocHistory
+        {
+            get { return _transactionDocHistory; }
+            set { _transactionDocHistory = value; }
+        }
+
+        private void LoadPointHistory()
+        {
+            Task.Run(async () =>
+            {
+                IsBusy = true;
+                List<MemberTransView> voucherList = await new MemberRepository().GetPointHitoryListByIDAPI(GlobalVariable.UserLogInID);
+                // Clear runs on the worker thread before the dispatch, so the bound collection is
+                // changed off the UI thread.
+                PointItems.Clear();
+                // The null-conditional keeps a null server result as null, so the add loop is
+                // skipped and the list stays empty.
+                voucherList = (voucherList?.OrderByDescending(item => item.TransDate)
+                       .ToList());
+
+                Application.Current.Dispatcher.Dispatch(() =>
+                {
+                    if (voucherList != null)
+                    {
+                        foreach (var item in voucherList)
+                        {
+                            // Point is the transaction value with no decimals, for example 12.6
+                            // shown as a rounded whole number.
+                            PointItems.Add(new PritaVio.MauiViews.Models.PointModel { Title = item.TransactionDescription, Icon = "\uF2BF", Warehouse = item.WarehouseCode, Point = DataFormat.DecimalToText(item.TransValue, 0), Date = DataFormat.DateNullToFormatddmmyyyyTimeHHmmss(item.TransDate) });
+                        }
+                    }
+                    // Inside the dispatched block so IsBusy clears only after the items are added
+                    // on the UI thread.
+                    IsBusy = false;
+                });
+            });
+        }
+
+
+        private void LoadTransactionDocHistory()
+        {
+            Task.Run(async () =>
+            {
+                IsBusy = true;
+                List<StdDocumentHeaderAndDTLInfo> tempSales = await new MemberRepository().GetSalesHistoryByMemberIDAPI(GlobalVariable.UserLogInID);
+            TransactionDocHistory.Clear();
+                // Sorts by DocumentNo as a string, so the order is newest first only while
+                // document numbers share length and format.
+                tempSales = (tempSales?.OrderByDescending(item => item.DocumentNo)
+                       .ToList());
+
+                Application.Current.Dispatcher.Dispatch(() =>
+                {
+                    if (tempSales != null)
+                    {
+                        foreach (var item in tempSales)
+                        {
+                            // The total is shown with two decimals and an RM prefix, for example
+                            // 40 becomes "RM 40.00".
+                            TransactionDocHistory.Add(new PritaVio.MauiViews.Models.PointModel { Title = item.DocumentNo, Icon = "\uF2BF", Warehouse = item.WarehouseCode, Point = "RM " + DataFormat.DecimalToText(item.TotalAmt, 2), Date = DataFormat.DateNullToFormatddmmyyyyTimeHHmmss(item.DocumentDate) });
+                        }
+                    }
+                    IsBusy = false;
+                });
+            });
+        }
+
+        private void CommandInit2()
+        {
+            // Builds the page from the tapped item's TargetType by reflection, so that type must
+            // be a Page with a public parameterless constructor or the cast and creation throw.
+            TapCommand = new Command<PointModel>(item =>
+            {
+                Application.Current.MainPage.Navigation.PushModalAsync((Page)Activator.CreateInstance(item.TargetType));
+            });
+        }
+    }
+}

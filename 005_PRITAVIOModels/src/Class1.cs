@@ -1,0 +1,36 @@
+using _Microsoft.Android.Resource.Designer;
+
+namespace PRITAVIO.Models
+{
+    /// <summary>
+    /// Empty placeholder type with only a parameterless constructor and no members.
+    /// </summary>
+    public class PlatformClass1
+    {
+        public PlatformClass1()
+        {
+        }
+    }
+    /// <summary>
+    /// Derives from the generated Android resource designer class and adds no members of its own.
+    /// </summary>
+    public class Resource : _Microsoft.Android.Resource.Designer.Resource
+    {
+        public Resource()
+        {
+        }
+    }	
+}
+
+namespace PritaVio.Models
+{
+    /// <summary>
+    /// Empty placeholder type in the shared Models namespace.
+    /// </summary>
+    public class Class1
+    {
+        public Class1()
+        {
+        }
+    }
+}

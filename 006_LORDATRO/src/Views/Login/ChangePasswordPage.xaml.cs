@@ -1,0 +1,61 @@
+using DevExpress.Maui.Editors;
+using PritaVio.Business;
+using PritaVio.Models;
+using Newtonsoft.Json;
+
+namespace LORDATRO.Views.Login;
+
+public partial class ChangePasswordPage : ContentPage
+{
+    private MemberRepository _memberRepository = new MemberRepository();
+
+    public ChangePasswordPage(UserPost userPost)
+	{
+		InitializeComponent();
+
+        _userPost = userPost;
+    }
+
+    private async void TapGestureRecognizer_Tapped(object sender, TappedEventArgs e)
+    {
+        await Application.Current.MainPage.Navigation.PopToRootAsync();
+
+    }
+
+
+    private async void NewPass_Clicked(object sender, EventArgs e)
+    {
+
+        var __response = await new MemberRepository().GetMemberByCodeAPI(_userPost.userCode);
+        if (__response == null)
+        {
+            await DisplayAlert("Alert", "Account Not Exist !", "OK");
+            return;
+        }
+
+        if (string.IsNullOrEmpty(entryNewPassword.Text))
+        {
+            await DisplayAlert("Alert", "Invalid Password !", "OK");
+            return;
+        }
+
+        _userPost.password = entryNewPassword.Text;
+
+        var __result = await _memberRepository.PostMemberResetPasswordAPI(_userPost);
+
+        if (__result == null)
+        {
+            await this.DisplayAlert("Alert", "Update Failed !", "OK");
+            return;
+        }
+        Preferences.Set("UserPassword", _userPost.password);
+
+        await Application.Current.MainPage.Navigation.PopToRootAsync();
+
+
+
+    }
+
+
+    private UserPost _userPost;
+}
