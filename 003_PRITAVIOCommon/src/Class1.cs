@@ -11,6 +11,7 @@ namespace PRITAVIO.Common
     {
     }
 
+#if ANDROID
     /// <summary>
     /// Exposes the Android-generated resource designer within this namespace. C# is case-sensitive,
     /// so PRITAVIO.Common is a separate namespace from PritaVio.Common.
@@ -18,4 +19,5 @@ namespace PRITAVIO.Common
     public class Resource : global::_Microsoft.Android.Resource.Designer.Resource
     {
     }
+#endif
 }

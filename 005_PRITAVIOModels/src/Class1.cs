@@ -1,4 +1,6 @@
+#if ANDROID
 using _Microsoft.Android.Resource.Designer;
+#endif
 
 namespace PRITAVIO.Models
 {
@@ -11,6 +13,7 @@ namespace PRITAVIO.Models
         {
         }
     }
+#if ANDROID
     /// <summary>
     /// Derives from the generated Android resource designer class and adds no members of its own.
     /// </summary>
@@ -19,7 +22,8 @@ namespace PRITAVIO.Models
         public Resource()
         {
         }
-    }	
+    }
+#endif	
 }
 
 namespace PritaVio.Models
