@@ -3,7 +3,6 @@ using Microsoft.Maui.Controls.Xaml;
 
 namespace Syncfusion.Maui.ProgressBar
 {
-    [XamlFilePath("SfCircularProgressBar\\Theme\\SfCircularProgressBarStyles.xaml")]
     public partial class SfCircularProgressBarStyles : ResourceDictionary
     {
         /// <summary>

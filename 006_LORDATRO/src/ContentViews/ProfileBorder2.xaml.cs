@@ -1,5 +1,3 @@
-using CommunityToolkit.Maui.Views;
-using DevExpress.Maui.CollectionView;
 using PritaVio.Business;
 using PritaVio.Common;
 using PritaVio.Models;

@@ -9,6 +9,7 @@ public partial class memberProfile : ContentView
     public memberProfile()
     {
         InitializeComponent();
+        ShowMemberInfo();
     }
 
     private async void ShowMemberInfo() {

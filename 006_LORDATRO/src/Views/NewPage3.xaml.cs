@@ -1,6 +1,3 @@
-using PRITAVIO.Models.LoginModel;
-using PRITAVIO.Models.TraceaKit;
-using LORDATRO.PopUps;
 using System.Text.RegularExpressions;
 
 namespace LORDATRO.Views

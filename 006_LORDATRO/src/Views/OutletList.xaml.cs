@@ -2,12 +2,10 @@ using System.Globalization;
 using CommunityToolkit.Maui.Behaviors;
 using Microsoft.Maui.Devices.Sensors;
 using Microsoft.Maui.Graphics;
-using PritaVio.MauiViews.Common;
 using PritaVio.MauiViews.FontIcons;
-using PritaVio.MauiViews.Helpers;
 using PritaVio.MauiViews.Models;
 using PritaVio.MauiViews.ViewModels;
-using EVRILIX.Maui.Controls;
+using XGENO8.Maui.Controls;
 
 namespace LORDATRO.Views;
 

@@ -1,7 +1,8 @@
+#if ANDROID
 using Android.Graphics;
 using Android.Views;
 using Android.Views.Animations;
-using CommunityToolkit.Maui.Alerts;
+#endif
 using PritaVio.Business;
 using PritaVio.Common;
 using Mopups.Animations;
@@ -9,7 +10,6 @@ using Mopups.Enums;
 using Mopups.Pages;
 using System;
 using Microsoft.Maui.Controls;
-using LORDATRO.Views.Location;
 using LORDATRO.Views.Login;
 
 namespace LORDATRO.popup;

@@ -143,10 +143,10 @@ namespace MOFFICE.ViewModels
             new SalesTransation { Id=4,Name = "Smartwatch", QuantitySold = 50, AverageInventory=25, QuantityReceived=60, SellingPrice=350 },
             new SalesTransation { Id=5,Name = "Headphones", QuantitySold = 150, AverageInventory=60, QuantityReceived=180, SellingPrice=250 }
         };
-            // These run after both collections are filled. Average selling price is not calculated
-            // here, so it stays 0.
+            // These run after both collections are filled.
             CalculateInventoryTurnoverRate(); // recalculate when items change			
             CalculateInventorySellThruRate();
+            CalculateAverageSellingPrice();
             CalculateStockToSalesRatio();
             CalculateAverageCostPerUnit();
             Calculate_DeadStock();

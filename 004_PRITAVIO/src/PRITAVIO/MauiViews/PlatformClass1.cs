@@ -16,6 +16,8 @@ namespace PRITAVIO.MauiViews
     public class PlatformClass1
     {
     }
+#if ANDROID
     public class Resource : global::_Microsoft.Android.Resource.Designer.Resource{
     }
+#endif
 }

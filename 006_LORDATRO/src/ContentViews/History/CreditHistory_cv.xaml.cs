@@ -1,4 +1,3 @@
-using PritaVio.MauiControls;
 using PritaVio.MauiViews.ViewModels;
 using Microsoft.Maui.Controls.Shapes;
 using Microsoft.Maui.Layouts;

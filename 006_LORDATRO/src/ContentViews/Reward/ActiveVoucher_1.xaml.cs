@@ -1,4 +1,3 @@
-using CommunityToolkit.Maui.Views;
 using PritaVio.Business;
 using PritaVio.Common;
 using PritaVio.Models;

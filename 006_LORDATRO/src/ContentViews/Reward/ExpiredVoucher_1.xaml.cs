@@ -1,12 +1,4 @@
-using CommunityToolkit.Maui.Views;
-using PRITAVIO.Business.Helper;
-using PRITAVIO.Business.Model;
-using PRITAVIO.Models.Messages;
-using PRITAVIO.Models.Voucher;
-using PritaVio.MauiControllers;
-using PritaVio.MauiControllers.SessionNavigation;
 using PritaVio.MauiViews.FontIcons;
-using PritaVio.MauiViews.Voucher;
 using Mopups.Services;
 using System.Net.Http;
 

@@ -5,7 +5,6 @@ using Microsoft.Maui;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Controls.Xaml;
 using Microsoft.Maui.Graphics;
-using CommunityToolkit.Maui.Extensions;
 
 using PritaVio.Models;
 using PritaVio.Business;

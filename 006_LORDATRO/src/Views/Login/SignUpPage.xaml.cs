@@ -6,7 +6,6 @@ using PritaVio.MauiViews.Models;
 using PritaVio.Models;
 using Newtonsoft.Json;
 using Syncfusion.Maui.DataForm;
-using System.Reflection;
 
 
 namespace LORDATRO.Views.Login;

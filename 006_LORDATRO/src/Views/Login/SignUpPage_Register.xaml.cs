@@ -2,8 +2,6 @@ using DevExpress.Maui.Core;
 using PritaVio.Business;
 using PritaVio.Models;
 using System.Diagnostics.CodeAnalysis;
-using HorizontalAlignment = DevExpress.Maui.Core.HorizontalAlignment;
-using VerticalAlignment = DevExpress.Maui.Core.VerticalAlignment;
 
 namespace LORDATRO.Views.Login;
 

@@ -1,5 +1,4 @@
 using System.Collections.ObjectModel;
-using CommunityToolkit.Maui.Alerts;
 using System.ComponentModel;
 using PritaVio.Business;
 using PritaVio.Common;

@@ -1,4 +1,3 @@
-using PritaVio.MauiViews.Resources.Lang.ApplicationResources;
 using PritaVio.Models;
 
 namespace LORDATRO.Views.Settings;

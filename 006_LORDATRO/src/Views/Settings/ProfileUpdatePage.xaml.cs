@@ -1,5 +1,4 @@
 using DevExpress.Maui.Editors;
-using DevExpress.Maui.Editors.Internal;
 using PritaVio.Business;
 using PritaVio.Common;
 using PritaVio.Models;

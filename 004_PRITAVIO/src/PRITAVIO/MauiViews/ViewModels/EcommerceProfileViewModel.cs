@@ -3,7 +3,6 @@ using System.Windows.Input;
 using Microsoft.Maui.Controls;
 using PritaVio.MauiViews.Models;
 using PritaVio.MauiViews.ViewModels.Base;
-using PritaVio.MauiViews.Views;
 
 namespace PritaVio.MauiViews.ViewModels
 {

@@ -8,7 +8,6 @@ using Microsoft.Maui.Controls;
 using Microsoft.Maui.Graphics;
 using PritaVio.Business;
 using PritaVio.MauiViews.Models;
-using PritaVio.MauiViews.Views;
 using PritaVio.Models;
 
 namespace PritaVio.MauiViews.ViewModels

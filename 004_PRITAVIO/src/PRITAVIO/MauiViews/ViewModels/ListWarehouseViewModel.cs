@@ -118,9 +118,8 @@ namespace PritaVio.MauiViews.ViewModels
             // near antipodal points.
             double c = 2 * Math.Atan2(Math.Sqrt(a), Math.Sqrt(1 - a));
             
-            // The result is rounded to two decimals and then truncated to whole kilometres, so
-            // 12.78 becomes 12.
-            return  (int)Math.Round((R * c),2) ; 
+            // The result is rounded to two decimals, so 12.784 becomes 12.78.
+            return  Math.Round((R * c),2) ; 
         }
 
     }

@@ -5,7 +5,6 @@ using PritaVio.MauiViews.ViewModels.Base;
 using System.Collections.ObjectModel;
 using PritaVio.MauiViews.Models;
 using Microsoft.Maui.Controls;
-using PritaVio.MauiViews.Views.Tabs;
 
 namespace PritaVio.MauiViews.ViewModels
 {

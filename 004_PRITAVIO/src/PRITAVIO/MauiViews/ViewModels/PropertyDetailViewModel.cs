@@ -1,7 +1,6 @@
 using CommunityToolkit.Mvvm.ComponentModel;
 using PritaVio.MauiViews.Models;
 using PritaVio.MauiViews.Services;
-using PritaVio.MauiViews.Views;
 using Microsoft.Maui.Controls;
 using System;
 using System.Linq;

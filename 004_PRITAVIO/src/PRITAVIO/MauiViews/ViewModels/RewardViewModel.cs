@@ -104,9 +104,8 @@ namespace PritaVio.MauiViews.ViewModels
                         DataList.Add(data);
                     }
 
-                    // Sorts on the formatted date text, not the date itself, so the order follows
-                    // string comparison of the dd/mm/yyyy form rather than true chronology.
-                    DataList = DataList.OrderByDescending(v => v.CheckInDate).ToList();
+                    // Sorts on the date read back from its dd/mm/yyyy text, newest first.
+                    DataList = DataList.OrderByDescending(v => DateTime.ParseExact(v.CheckInDate, "dd/MM/yyyy", null)).ToList();
                 }
 
                 // Always assigns a new collection, empty when the API returned null, so the view

@@ -66,9 +66,8 @@ namespace PritaVio.MauiViews.ViewModels
         {
             _warehouseID = warehouseID;
             _totalPax = totalPax;
-            // Adds to the full bookingDate, so any time already on it is kept and the slot is
-            // added on top of it.
-            _bookingDate = bookingDate.Add(TimeSpan.Parse(timeSlotSelected));
+            // Adds to the day of bookingDate, so any time already on it is dropped.
+            _bookingDate = bookingDate.Date.Add(TimeSpan.Parse(timeSlotSelected));
 
             CreateDashboardItemCollection_RoomHours_new();
           
@@ -153,9 +152,8 @@ namespace PritaVio.MauiViews.ViewModels
         {
             TapCommand = new Command<TimeSlotModel>((TimeSlotModel item) =>
             {
-                // Records the tapped item's TimeZone, not its Slot, which is the only field set
-                // when building time slots.
-                TimeSlotSelected = item.TimeZone;
+                // Records the tapped item's Slot, the only field set when building time slots.
+                TimeSlotSelected = item.Slot;
             });
 
             TapCommand2 = new Command<TimeSlotModel>((TimeSlotModel currentSelect) =>

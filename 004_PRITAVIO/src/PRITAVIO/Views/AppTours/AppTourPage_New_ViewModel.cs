@@ -1,4 +1,5 @@
 using CommunityToolkit.Mvvm.ComponentModel;
+using PritaVio.MauiViews.Models;
 
 namespace PRITAVIO.Views.AppTours;
 public partial class AppTourPage_New_ViewModel : ObservableObject

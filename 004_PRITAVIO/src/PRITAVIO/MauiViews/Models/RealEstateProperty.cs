@@ -1,0 +1,9 @@
+namespace PritaVio.MauiViews.Models;
+
+public class RealEstateProperty
+{
+}
+
+public class Agent
+{
+}

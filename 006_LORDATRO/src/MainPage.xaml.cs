@@ -1,0 +1,9 @@
+namespace LORDATRO;
+
+public partial class MainPage : ContentPage
+{
+    public MainPage()
+    {
+        InitializeComponent();
+    }
+}

@@ -1,0 +1,9 @@
+namespace LORDATRO.Views;
+
+public partial class Account : ContentPage
+{
+    public Account()
+    {
+        InitializeComponent();
+    }
+}
