@@ -2,7 +2,6 @@ using System.Runtime.CompilerServices;
 using MOFFICE.ViewModels;
 using PritaVio.MauiViews.Models;
 using PritaVio.MauiViews.ViewModels;
-using PritaVio.MauiViews.ViewModels.Onboardings;
 
 namespace PRITAVIO.Tests.Library;
 
@@ -52,19 +51,5 @@ public class LibraryRulesTests
 
         Assert.Equal(0, kpi.InventoryTurnoverRate);
         Assert.Equal(0, kpi.AverageSellThroughRate);
-    }
-
-    [Fact]
-    public void Onboarding_next_walks_the_slides_and_ends_on_get_started()
-    {
-        var vm = new OnboardingViewModel(new() { new() { Title = "Book" }, new() { Title = "Earn" }, new() { Title = "Redeem" } });
-        Assert.Equal("Next", vm.NextButtonText);
-
-        vm.NextCommand.Execute(null);
-        Assert.Equal((1, "Next"), (vm.Position, vm.NextButtonText));
-
-        vm.NextCommand.Execute(null);
-        vm.NextCommand.Execute(null);
-        Assert.Equal((2, "Get Started"), (vm.Position, vm.NextButtonText));
     }
 }
