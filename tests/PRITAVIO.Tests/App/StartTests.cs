@@ -1,0 +1,27 @@
+using LORDATRO;
+using LORDATRO.Views.Login;
+using PRITAVIO.Tests.Api;
+
+namespace PRITAVIO.Tests.App;
+
+public class StartTests(ApiFixture api) : AppTest(api)
+{
+    [Fact]
+    public void AppShowsShellOnLoadingPageThenTheLoginPage()
+    {
+        var host = StartApp();
+        Assert.IsType<AppShell>(host.Window.Page);
+        host.Run("wait");
+        Assert.Equal("//LoadingPage/LoginPage", Shell.Current.CurrentState.Location.OriginalString);
+        Assert.IsType<LoginPage>(Shell.Current.CurrentPage);
+    }
+
+    [Fact]
+    public void MemberSignsInAndSeesHomeWithNameAndPoints()
+    {
+        var screen = SignIn().Run("show");
+        Assert.Contains("== MainPage", screen);
+        Assert.Contains("Tan Mei Ling", screen);
+        Assert.Contains("1500", screen);
+    }
+}
