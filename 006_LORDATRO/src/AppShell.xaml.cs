@@ -7,7 +7,6 @@ namespace LORDATRO
             InitializeComponent();
 
             // Register Routes for Navigation
-            Routing.RegisterRoute("LoadingPage", typeof(Views.Login.LoadingPage));
             // LoginPage has no Shell element in the XAML, so navigation can reach it only through
             // this registered route name.
             Routing.RegisterRoute("LoginPage", typeof(Views.Login.LoginPage));

@@ -71,7 +71,7 @@ public sealed partial class Host
         if (Find(name) is not { } e) return NotFound(name);
         var input = Subtree(e).FirstOrDefault(x => x is InputView || (x is not (Label or Button) && x.GetType().GetProperty("Text", typeof(string))?.CanWrite == true));
         if (input == null) return $"'{name}' takes no text";
-        if (input is VisualElement { IsEnabled: false } or InputView { IsReadOnly: true }) return $"'{name}' is read-only";
+        if (input is VisualElement { IsEnabled: false } || Get(input, "IsReadOnly") is true) return $"'{name}' is read-only";
         input.GetType().GetProperty("Text", typeof(string))!.SetValue(input, text);
         return null;
     }
@@ -166,6 +166,7 @@ public sealed partial class Host
         var property = Subtree(e).Select(x => (x, p: x.GetType().GetProperty("Date")))
             .FirstOrDefault(t => t.p is { CanWrite: true } && (t.p.PropertyType == typeof(DateTime) || t.p.PropertyType == typeof(DateTime?)));
         if (property.p == null) return $"'{name}' takes no date";
+        if (Get(property.x, "IsReadOnly") is true) return $"'{name}' is read-only";
         property.p.SetValue(property.x, date);
         return null;
     }

@@ -40,6 +40,7 @@ public sealed partial class Host
     Page? shown;
     IMauiContext windowContext = null!;
     static int httpInFlight;
+    static readonly MethodInfo flushPending = typeof(Page).GetMethod("FlushPendingActions", BindingFlags.Instance | BindingFlags.NonPublic)!;
 
     static Host() => DiagnosticListener.AllListeners.Subscribe(new HttpWatch());
 
@@ -139,9 +140,10 @@ public sealed partial class Host
             shown = top;
             Dispatcher.Dispatch(() =>
             {
-                // A page on screen gets a handler (as the platform gives each a view): that enables its alerts.
+                // A page on screen gets a handler (as the platform gives each a view): that enables its alerts,
+                // and shows those it asked for before it was on screen (which MAUI holds until then).
                 foreach (var page in new[] { Window.Page, top }.Concat(Window.Navigation.ModalStack))
-                    if (page is { Handler: null }) Attach(page, windowContext);
+                    if (page is { Handler: null }) { Attach(page, windowContext); flushPending.Invoke(page, [page, EventArgs.Empty]); }
                 if (!Popups().Contains(top)) hidden?.SendDisappearing(); // a popup leaves the page under it on screen
                 top?.SendAppearing();
             });

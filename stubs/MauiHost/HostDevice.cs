@@ -16,7 +16,7 @@ namespace MauiHost;
 /// <summary>
 /// Settings (environment): MAUIHOST_DATA folder of the stored Preferences/SecureStorage
 /// (default: MauiHost under the temp folder), MAUIHOST_NETWORK=none for no internet,
-/// MAUIHOST_LOCATION "lat,lon" (default 3.1478,101.6953).
+/// MAUIHOST_LOCATION "lat,lon" (default 3.1478,101.6953), MAUIHOST_MAP=none for no map app.
 /// </summary>
 public sealed class HostDevice : IPreferences, ISecureStorage, IConnectivity, IDeviceDisplay, IDeviceInfo,
     IGeolocation, ILauncher, IMap, IPhoneDialer, IBrowser, IVersionTracking, IAppInfo
@@ -26,6 +26,8 @@ public sealed class HostDevice : IPreferences, ISecureStorage, IConnectivity, ID
     public Action<string> Log { get; set; } = Console.WriteLine;
     public NetworkAccess NetworkAccess { get; set; }
     public Location? Location { get; set; }
+    /// <summary>Whether a map app takes Map.TryOpenAsync; without one the app falls back to its own choice.</summary>
+    public bool MapApp { get; set; } = Environment.GetEnvironmentVariable("MAUIHOST_MAP") != "none";
     public string AppVersion { get; set; } = "1.0";
     public string AppBuild { get; set; } = "1";
 
@@ -132,8 +134,8 @@ public sealed class HostDevice : IPreferences, ISecureStorage, IConnectivity, ID
     static string At(double lat, double lon) => FormattableString.Invariant($"{lat},{lon}");
     public Task OpenAsync(double latitude, double longitude, MapLaunchOptions options) => Opened($"[map] {At(latitude, longitude)} {options?.Name}".TrimEnd());
     public Task OpenAsync(Placemark placemark, MapLaunchOptions options) => Opened($"[map] {placemark} {options?.Name}".TrimEnd());
-    public Task<bool> TryOpenAsync(double latitude, double longitude, MapLaunchOptions options) => Opened($"[map] {At(latitude, longitude)} {options?.Name}".TrimEnd());
-    public Task<bool> TryOpenAsync(Placemark placemark, MapLaunchOptions options) => Opened($"[map] {placemark} {options?.Name}".TrimEnd());
+    public Task<bool> TryOpenAsync(double latitude, double longitude, MapLaunchOptions options) => !MapApp ? Task.FromResult(false) : Opened($"[map] {At(latitude, longitude)} {options?.Name}".TrimEnd());
+    public Task<bool> TryOpenAsync(Placemark placemark, MapLaunchOptions options) => !MapApp ? Task.FromResult(false) : Opened($"[map] {placemark} {options?.Name}".TrimEnd());
     public bool IsSupported => true;
     public void Open(string number) => Log($"[dialer] {number}");
     public Task<bool> OpenAsync(Uri uri, BrowserLaunchOptions options) => Opened($"[browser] {uri}");

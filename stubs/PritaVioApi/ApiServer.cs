@@ -148,9 +148,10 @@ public static class ApiServer
             Co(companyID).VoucherMasterOptions.Where(o => o.VoucherMasterID == voucherMasterID).OrderBy(o => o.SeqNo).ToList());
         api.MapGet("VoucherMasterOption/getAllImageUrlList", (int companyID) =>
             Co(companyID).VoucherMasterOptions.Where(o => o.Type == (short)VoucherMasterOptionTypeEnum.ImageUrl).ToList());
-        // Active: unused vouchers valid now (campaigns apart). Ongoing: unused campaign vouchers not yet ended.
+        // Active: unused vouchers (campaigns apart), in or out of their dates: the app sorts them into its Active
+        // and Expired tabs by date. Ongoing: unused campaign vouchers not yet ended.
         api.MapGet("voucherList/GetActiveListByMemberID", (int companyID, int memberID) => Vouchers(Co(companyID), memberID,
-            (v, master) => master.Type != (int)VoucherMasterEnum.Type.ForMemberAppsCampaign && v.ValidFromDate <= DateTime.Now && DateTime.Now <= v.ValidToDate));
+            (v, master) => master.Type != (int)VoucherMasterEnum.Type.ForMemberAppsCampaign));
         api.MapGet("voucherList/GetOngoingListByMemberID", (int companyID, int memberID) => Vouchers(Co(companyID), memberID,
             (v, master) => master.Type == (int)VoucherMasterEnum.Type.ForMemberAppsCampaign && !(v.ValidToDate < DateTime.Now)));
 
@@ -168,6 +169,7 @@ public static class ApiServer
             if (string.IsNullOrEmpty(post.userPhone) || !DataFormat.IsMobilePhoneNumber(post.userPhone)) return Results.BadRequest();
             var otp = string.IsNullOrEmpty(post.userOTP) ? RandomNumberGenerator.GetInt32(1000, 10000).ToString() : post.userOTP;
             Console.WriteLine($"SMS to {post.userPhone}: {otp}");
+            Co(companyID).SmsSent[post.userPhone] = otp;
             return Results.Text("Sent");
         });
         api.MapPost("CompanyMaster/GetAppsVersion/{company:int}/{type}", (int company, string type) =>
@@ -280,7 +282,7 @@ public static class ApiServer
          let member = c.Members.FirstOrDefault(m => m.ID == memberID)
          select With(Clone<VoucherListView>(v), view =>
          {
-             (view.Value, view.ValueType, view.Description, view.StatusDescription) = (master.Value, master.ValueType, master.Description, "Active");
+             (view.Value, view.ValueType, view.Description, view.StatusDescription) = (master.Value, master.ValueType, master.Description, v.ValidToDate < DateTime.Now ? "Expired" : "Active");
              (view.TermAndConditions, view.BrandName, view.VoucherDescription) = (master.TermAndConditions, master.BrandName, master.VoucherDescription);
              view.VoucherMasterImageURL = master.VoucherMasterImageURL;
              view.MemberCodeName = member?.Code + " - " + member?.Name;

@@ -31,6 +31,8 @@ public class Company
     public List<StaffUser> Users { get; set; } = new();
     public List<ServiceAndWarranty> ServiceCases { get; set; } = new();
     public List<BookingHomeSliderView> Sliders { get; set; } = new();
+    /// <summary>The last SMS code sent to each phone, as the gateway would record it.</summary>
+    public Dictionary<string, string> SmsSent { get; set; } = new();
 }
 
 /// <summary>A sales document line of a member.</summary>

@@ -11,6 +11,7 @@ public partial class card_light : ContentView
 	MemberRepository _memberRepository = new MemberRepository();
 	public card_light()
 	{
+		InitializeComponent();
 		ShowMemberInfo();
 	}
 	/// <summary>

@@ -33,6 +33,7 @@ public partial class icon_menu : ContentView
                 // code and password.
                 Preferences.Set("UserCode", "");
                 Preferences.Set("UserPassword", "");
+                SecureStorage.Default.Remove("UserPassword");
                 await Application.Current.MainPage.Navigation.PushModalAsync(new Views.Login.LoginPage());
             }
         }
@@ -43,6 +44,7 @@ public partial class icon_menu : ContentView
             {
                 Preferences.Set("UserCode", "");
                 Preferences.Set("UserPassword", "");
+                SecureStorage.Default.Remove("UserPassword");
                 await Application.Current.MainPage.Navigation.PushModalAsync(new Views.Login.LoginPage());
             }
 

@@ -69,7 +69,8 @@ public partial class RemoveAccount : ContentPage
             // removal keeps them.
             Preferences.Set("UserCode", "");
             Preferences.Set("UserPassword", "");
-            await Shell.Current.GoToAsync("//LoginPage");
+            SecureStorage.Default.Remove("UserPassword");
+            await Shell.Current.GoToAsync("//LoadingPage/LoginPage");
         }
     }
 }

@@ -29,7 +29,7 @@ public class VoucherApiTests
     {
         Assert.Equal("Success", await _masters.PostMemberRedeemVoucherAPI(1, 1));
         Assert.Equal(1000, (await _members.GetMemberByIDAPI(1)).TotalAvailablePoint);
-        var issued = (await _vouchers.GetActiveListByMemberIDAPI(1)).Single(v => v.VoucherMasterID == 1);
+        var issued = (await _vouchers.GetActiveListByMemberIDAPI(1)).Single(v => v.VoucherMasterID == 1 && v.StatusDescription == "Active");
         Assert.Equal("FB000101", issued.VoucherCode);
         Assert.True(issued.ValidToDate > DateTime.Now.AddDays(29));
         Assert.Contains(await _members.GetPointHitoryListByIDAPI(1), t => t.TransValue == -500);
@@ -47,10 +47,12 @@ public class VoucherApiTests
     }
 
     [Fact]
-    public async Task ActiveListHoldsUnusedValidVouchersAndOngoingTheCampaign()
+    public async Task ActiveListHoldsUnusedVouchersAndOngoingTheCampaign()
     {
-        // Member 1 also holds an expired and a used voucher.
-        var birthday = Assert.Single(await _vouchers.GetActiveListByMemberIDAPI(1));
+        // Member 1 also holds a used voucher; the expired one comes too, for the app's Expired tab.
+        var list = await _vouchers.GetActiveListByMemberIDAPI(1);
+        Assert.Equal(new[] { ("BD000001", "Active"), ("FB000100", "Expired") }, list.Select(v => (v.VoucherCode, v.StatusDescription)));
+        var birthday = list[0];
         Assert.Equal(("BD000001", 20m, "Birthday RM20 Voucher"), (birthday.VoucherCode, birthday.Value, birthday.Description));
         var campaign = Assert.Single(await _vouchers.GetOngoingListByMemberIDAPI(1));
         Assert.Equal((10m, 4m, 1), (campaign.QtyReference, campaign.QtyReference2, campaign.ValueType));

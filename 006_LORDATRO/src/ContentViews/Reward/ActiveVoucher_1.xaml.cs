@@ -80,7 +80,7 @@ public partial class ActiveVoucher_1 : ContentView
             });
 
             //Assign into CollectionView
-            VoucherListData = new List<VoucherListView> { new VoucherListView() };
+            VoucherListData = new List<VoucherListView> { new VoucherListView { ValidFromDate = DateTime.MinValue, ValidToDate = DateTime.MaxValue } };
             // This replaces the card template set in XAML for this view, so one placeholder item
             // renders as the image and message instead of a card.
             ActiveVoucherListView.ItemTemplate = template;

@@ -18,7 +18,7 @@ public partial class ChangePasswordPage : ContentPage
 
     private async void TapGestureRecognizer_Tapped(object sender, TappedEventArgs e)
     {
-        await Application.Current.MainPage.Navigation.PopToRootAsync();
+        await Shell.Current.GoToAsync("//LoadingPage/LoginPage");
 
     }
 
@@ -48,9 +48,9 @@ public partial class ChangePasswordPage : ContentPage
             await this.DisplayAlert("Alert", "Update Failed !", "OK");
             return;
         }
-        Preferences.Set("UserPassword", _userPost.password);
+        await SecureStorage.Default.SetAsync("UserPassword", _userPost.password);
 
-        await Application.Current.MainPage.Navigation.PopToRootAsync();
+        await Shell.Current.GoToAsync("//LoadingPage/LoginPage");
 
 
 

@@ -46,7 +46,7 @@ public partial class MobileVerificationPage : ContentPage
             if (SMSresult)
             {
                 await DisplayAlert("Alert", "Failed Send SMS Verification !", "OK");
-                await Navigation.PopAsync();
+                await Navigation.PopModalAsync();
             }
         }
     }

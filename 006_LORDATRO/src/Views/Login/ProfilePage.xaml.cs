@@ -73,7 +73,7 @@ public partial class ProfilePage : ContentPage
             memberinfo.Phone = entryMobile.Text;
 
             // Anything other than the "Male" item, including no selection, is saved as 1.
-            if (comboGender.SelectedItem == "Male")
+            if ((string)comboGender.SelectedItem == "Male")
             {
                 memberinfo.Gender = 0;
             }

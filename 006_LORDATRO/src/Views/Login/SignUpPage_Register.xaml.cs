@@ -96,6 +96,12 @@ public partial class SignUpPage_Register : ContentPage
 
         await Application.Current.MainPage.DisplayAlert("", "Signed up successfully", "OK");
 
+        // The new member is signed in, so Home shows them rather than a guest.
+        PritaVio.Common.GlobalVariable.UserLogInID = result.ID;
+        PritaVio.Common.GlobalVariable.UserLogInCode = result.Code;
+        PritaVio.Common.GlobalVariable.UserLogInName = result.Name;
+        PritaVio.Common.GlobalVariable.IsGuestLogin = false;
+
         // The absolute route replaces the stack, so Back does not return to sign-up.
         await Shell.Current.GoToAsync("//MainPage");
     }

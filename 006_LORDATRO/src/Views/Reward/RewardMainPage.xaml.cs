@@ -57,7 +57,7 @@ public partial class RewardMainPage : ContentPage
                     UpdateChildElement(activeVoucherGrid, activeVoucher_MM);
                     break;
                 case 2:
-                    await activeVoucher_MM.GetVoucherItem();
+                    await expiredVoucher_MM.GetVoucherItem();
                     UpdateChildElement(expireVoucherGrid, expiredVoucher_MM);
                     break;
             }

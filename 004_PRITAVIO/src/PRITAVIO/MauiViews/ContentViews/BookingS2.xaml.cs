@@ -26,6 +26,7 @@ public partial class BookingS2 : ContentView
 		_totalPax = totalPax;
 		_bookingDate = bookingDate;
 		lbltotalpax.Text = _totalPax.ToString();
+		BindingContext = new ViewModels.TimeSlotViewModel(warehouseID, totalPax, bookingDate);
     }
     private void TapGestureRecognizer_Tapped(object sender, TappedEventArgs e)
     {

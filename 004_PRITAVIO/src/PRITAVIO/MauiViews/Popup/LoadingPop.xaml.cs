@@ -7,8 +7,7 @@ namespace PritaVio.MauiViews.Popup;
 public partial class LoadingPopup : Mopups.Pages.PopupPage
 {
     /// <summary>
-    /// The animation's container LoginloadingCV starts hidden, so nothing animates until it is made
-    /// visible.
+    /// Shows the loading animation (LoginloadingCV) while the popup is open.
     /// </summary>
     public LoadingPopup()
     {

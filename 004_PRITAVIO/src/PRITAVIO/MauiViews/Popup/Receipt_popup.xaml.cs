@@ -26,4 +26,6 @@ public partial class Receipt_popup : PopupPage
         // The QR code encodes only the booking number.
         sfBarcodeQR.Value = bookingSummaryView.BookingNo;
     }
+
+    private async void btnClose_Clicked(object sender, EventArgs e) => await Controls.PopupAction.ClosePopup();
 }

@@ -14,7 +14,7 @@ public class AuthService
         if (Preferences.Get("RememberMe", "") == "YES")
         {
             string cCode = Preferences.Get("UserCode", "");
-            string cPassword = Preferences.Get("UserPassword", "");
+            string cPassword = await SecureStorage.Default.GetAsync("UserPassword") ?? Preferences.Get("UserPassword", "");
             var lRet = await new MemberRepository().PostMemberLoginAPI(cCode, cPassword);
 
             if (lRet != null)
@@ -44,5 +44,6 @@ public class AuthService
     {
         // Remove the authentication state
         Preferences.Default.Remove(AuthStateKey);
+        Preferences.Default.Remove("RememberMe");
     }
 }

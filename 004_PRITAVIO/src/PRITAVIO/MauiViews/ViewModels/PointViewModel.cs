@@ -90,9 +90,9 @@ namespace PritaVio.MauiViews.ViewModels
                 IsBusy = true;
                 List<StdDocumentHeaderAndDTLInfo> tempSales = await new MemberRepository().GetSalesHistoryByMemberIDAPI(GlobalVariable.UserLogInID);
             TransactionDocHistory.Clear();
-                // Sorts by DocumentNo as a string, so the order is newest first only while
-                // document numbers share length and format.
-                tempSales = (tempSales?.OrderByDescending(item => item.DocumentNo)
+                // Newest first by document date: document numbers carry the outlet code, so they
+                // do not sort by time.
+                tempSales = (tempSales?.OrderByDescending(item => item.DocumentDate)
                        .ToList());
 
                 Application.Current.Dispatcher.Dispatch(() =>

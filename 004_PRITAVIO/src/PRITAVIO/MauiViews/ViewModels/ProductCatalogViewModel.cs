@@ -24,10 +24,9 @@ namespace PritaVio.MauiViews.ViewModels
         double currentScrollIndex;
         public bool _IsFooterVisible;
         /// <summary>
-        /// Plain field, not a property, and raises no change notification, so setting it from
-        /// ChageFooterVisibility does not update any binding on its own.
+        /// Set by ChageFooterVisibility; raises a change notification, so a footer bound to it follows.
         /// </summary>
-        public bool IsFooterVisible;
+        public bool IsFooterVisible { get => _IsFooterVisible; set => SetProperty(ref _IsFooterVisible, value); }
         public ICommand TapCommand { get; private set; }
 
 
