@@ -36,12 +36,14 @@ public class ApiClient<T>
         return await Http.SendAsync(request);
     }
 
-    internal static async Task<TOut> Read<TOut>(HttpResponseMessage response)
+    internal static async Task<TOut> Read<TOut>(HttpResponseMessage response) =>
+        Parse<TOut>(response.IsSuccessStatusCode, await response.Content.ReadAsStringAsync());
+
+    internal static TOut Parse<TOut>(bool success, string text)
     {
-        var text = await response.Content.ReadAsStringAsync();
         if (typeof(TOut) == typeof(string))
             return (TOut)(object)(text.StartsWith('"') ? JsonSerializer.Deserialize<string>(text, Json)! : text);
-        if (!response.IsSuccessStatusCode || string.IsNullOrWhiteSpace(text))
+        if (!success || string.IsNullOrWhiteSpace(text))
             return default!;
         return JsonSerializer.Deserialize<TOut>(text, Json)!;
     }
@@ -66,7 +68,7 @@ public class ApiClientNew
         return new ApiResponse<TOut>
         {
             IsSuccess = response.IsSuccessStatusCode,
-            Data = response.IsSuccessStatusCode ? await ApiClient<object>.Read<TOut>(response) : default,
+            Data = response.IsSuccessStatusCode ? ApiClient<object>.Parse<TOut>(true, text) : default,
             ApiMessage = text,
             ErrorMessage = response.IsSuccessStatusCode ? null : response.ReasonPhrase
         };
