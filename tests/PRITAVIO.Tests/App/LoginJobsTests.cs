@@ -36,6 +36,18 @@ public class LoginJobsTests(ApiFixture api) : AppTest(api)
         return message;
     }
 
+    /// <summary>On the forgot-password page: SMS OTP for the phone, the code typed in the sheet, then the new password; the screen after it is saved.</summary>
+    string ResetPassword(Host host, string phone, string newPassword)
+    {
+        host.Run($"type entryTelephone {phone}");
+        host.Run("click SMS OTP");
+        host.Run("click VERIFY NOW");
+        TypeOtp(host, Co.SmsSent[phone]);
+        host.Run("click VERIFY");
+        host.Run($"type entryNewPassword {newPassword}");
+        return host.Run("click NewPass");
+    }
+
     static void TypeOtp(Host host, string otp)
     {
         for (var i = 0; i < 4; i++) host.Run($"type Entry{i + 1} {otp[i]}");
@@ -180,13 +192,7 @@ public class LoginJobsTests(ApiFixture api) : AppTest(api)
         host.Run("type entryTelephone 0111222333");
         host.Run("click SMS OTP");
         Assert.Equal("Account Not Exist !", Alert(host));
-        host.Run("type entryTelephone 0198765432");
-        host.Run("click SMS OTP");
-        host.Run("click VERIFY NOW");
-        TypeOtp(host, Co.SmsSent["0198765432"]);
-        host.Run("click VERIFY");
-        host.Run("type entryNewPassword newpass1");
-        Assert.Contains("== LoginPage", host.Run("click NewPass"));
+        Assert.Contains("== LoginPage", ResetPassword(host, "0198765432", "newpass1"));
         host.Run("type entryUserName 0198765432");
         host.Run("type entryPassword faiz2024");
         host.Run("click btnSign_in");
@@ -203,13 +209,7 @@ public class LoginJobsTests(ApiFixture api) : AppTest(api)
         var host = Quick(StartApp());
         Assert.Equal("Invalid ID Or Password !", Alert(host));
         host.Run("click Forgot Password ?");
-        host.Run("type entryTelephone 0198765432");
-        host.Run("click SMS OTP");
-        host.Run("click VERIFY NOW");
-        TypeOtp(host, Co.SmsSent["0198765432"]);
-        host.Run("click VERIFY");
-        host.Run("type entryNewPassword newpass1");
-        host.Run("click NewPass");
+        ResetPassword(host, "0198765432", "newpass1");
         Assert.Contains("Ahmad Faiz bin Rahman", StartApp().Run("show"));
     }
 }
