@@ -1,4 +1,5 @@
 using DevExpress.Maui.Core;
+using PritaVio.Common;
 namespace LORDATRO.ContentViews;
 
 public partial class icon_menu : ContentView
@@ -19,8 +20,9 @@ public partial class icon_menu : ContentView
     }
 
     /// <summary>
-    /// Both branches wipe the stored credentials and open the login page modally; guest and member
-    /// differ only in the prompt text. Nothing is cleared if the user answers No.
+    /// Both branches wipe the stored credentials, go back to the guest session and open the login
+    /// page modally; guest and member differ only in the prompt text. Nothing is cleared if the
+    /// user answers No.
     /// </summary>
     private async void confirmLogout()
     {
@@ -34,6 +36,7 @@ public partial class icon_menu : ContentView
                 Preferences.Set("UserCode", "");
                 Preferences.Set("UserPassword", "");
                 SecureStorage.Default.Remove("UserPassword");
+                (GlobalVariable.UserLogInID, GlobalVariable.UserLogInCode, GlobalVariable.UserLogInName, GlobalVariable.IsGuestLogin) = (-1, "", "Guest", true);
                 await Application.Current.MainPage.Navigation.PushModalAsync(new Views.Login.LoginPage());
             }
         }
@@ -45,6 +48,7 @@ public partial class icon_menu : ContentView
                 Preferences.Set("UserCode", "");
                 Preferences.Set("UserPassword", "");
                 SecureStorage.Default.Remove("UserPassword");
+                (GlobalVariable.UserLogInID, GlobalVariable.UserLogInCode, GlobalVariable.UserLogInName, GlobalVariable.IsGuestLogin) = (-1, "", "Guest", true);
                 await Application.Current.MainPage.Navigation.PushModalAsync(new Views.Login.LoginPage());
             }
 

@@ -65,11 +65,12 @@ public partial class RemoveAccount : ContentPage
             }
 
             await DisplayAlert("Alert", "Update Completed", "OK");
-            // Saved sign-in values are blanked only after a non-null removal result, so a failed
-            // removal keeps them.
+            // Saved sign-in values are blanked, and the guest session restored, only after a
+            // non-null removal result, so a failed removal keeps them.
             Preferences.Set("UserCode", "");
             Preferences.Set("UserPassword", "");
             SecureStorage.Default.Remove("UserPassword");
+            (GlobalVariable.UserLogInID, GlobalVariable.UserLogInCode, GlobalVariable.UserLogInName, GlobalVariable.IsGuestLogin) = (-1, "", "Guest", true);
             await Shell.Current.GoToAsync("//LoadingPage/LoginPage");
         }
     }

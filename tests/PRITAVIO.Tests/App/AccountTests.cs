@@ -50,6 +50,11 @@ public class AccountTests(ApiFixture api) : AppTest(api)
         Assert.Equal("Log Out Now ?", host.PendingDialog?.Message);
         Assert.Contains("== LoginPage \"Login\" (modal)", host.Run("answer Yes"));
         Assert.Null(host.Device.GetAsync("UserPassword").Result);
+        // Back as a guest, nothing of the member is left.
+        Assert.Contains("Log In to Collect more rewards", host.Run("click GUEST"));
+        menu = host.Run("tab Membership");
+        Assert.DoesNotContain("Ahmad Faiz", menu);
+        Assert.EndsWith("Log In\n", menu);
         StartApp();
         Assert.IsType<LoginPage>(Shell.Current.CurrentPage);
     }

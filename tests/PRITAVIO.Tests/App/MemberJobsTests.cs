@@ -89,6 +89,18 @@ public class MemberJobsTests(ApiFixture api) : AppTest(api)
         var expired = host.Run("tab Expired");
         Assert.Contains("#1 RM10 Food & Beverage Voucher | Valid From | 01 Jan 2025 | Valid To | 31 Jan 2025 | Voucher Status | Expired", expired);
         Assert.DoesNotContain("Birthday", expired);
+        // The next member who signs in sees only their own vouchers.
+        host.Run("tab Active");
+        host.Run("click Close");
+        host.Run("tab Membership");
+        host.Run("tap Log out");
+        host.Run("answer Yes");
+        host.Run("type entryUserName 0198765432");
+        host.Run("type entryPassword faiz2024");
+        host.Run("click btnSign_in");
+        host.Run("tab Rewards");
+        Assert.DoesNotContain("Birthday", host.Run("tab Active"));
+        Assert.Contains("(barcode RB000008)" + NL + "RB000008" + NL + "20% Off Room Booking", host.Run("tap #1"));
     }
 
     [Fact]

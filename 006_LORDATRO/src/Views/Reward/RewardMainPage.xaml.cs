@@ -23,6 +23,8 @@ public partial class RewardMainPage : ContentPage
     private VoucherData _selectedVoucherData;
     private View _originalContent;
     private Login_LordaTro login_LordaTro = new Login_LordaTro ();
+    // The Active and Expired lists load for whoever is signed in when they are made.
+    private int _shownFor = GlobalVariable.UserLogInID;
 
     public RewardMainPage()
     {
@@ -93,6 +95,12 @@ public partial class RewardMainPage : ContentPage
         {
             reward_master.Content = _originalContent;
             _viewModel.LoadData();
+            if (_shownFor != GlobalVariable.UserLogInID)
+            {
+                _shownFor = GlobalVariable.UserLogInID;
+                activeVoucher_MM.GetVoucherItem();
+                expiredVoucher_MM.GetVoucherItem();
+            }
 
         }
 
