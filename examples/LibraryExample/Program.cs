@@ -16,9 +16,11 @@ using PritaVio.MauiViews.Actions;
 using PritaVio.MauiViews.ContentViews;
 using PritaVio.MauiViews.ContentViews.Payment;
 using PritaVio.MauiViews.Models;
+using PritaVio.MauiViews.Onboardings;
 using PritaVio.MauiViews.Popup;
 using PritaVio.MauiViews.Services;
 using PritaVio.MauiViews.ViewModels;
+using PritaVio.MauiViews.ViewModels.Onboardings;
 using PritaVio.Models;
 using PRITAVIO.Views.AppTours;
 
@@ -41,7 +43,7 @@ host = Host.Start(() => MauiApp.CreateBuilder().UseMauiApp(_ => new LibraryApp((
         Do("Pay", Pay), Do("My bookings", () => Show("My bookings", List(new BookingViewModel(), "DashboardItems", "Title", "Subtitle", "CheckInDate", "CheckInTime", "CheckOutTime"))),
         Do("Member QR", () => Popup(new QrPopUp(member))), Do("Loading", () => Popup(new LoadingPopup())), Do("Success", () => Popup(new ActionSuccessPopup())),
         Do("KPI", Kpi), Do("Catalogue", Catalogue), Do("Outlets", Outlets), Do("View models", ViewModels),
-        Do("testcv", Testcv), Do("AuthService", Auth), Do("Back office", BackOffice)),
+        Do("testcv", Testcv), Do("AuthService", Auth), Do("Back office", BackOffice), Do("Walkthrough", Walkthrough)),
     },
 })).Build());
 host.RunConsole(Console.In, Console.Out);
@@ -184,6 +186,12 @@ async Task BackOffice()
     Log("booking home sliders: " + string.Join(", ", (await new BookingHomeSliderRepository().GetListByAPI()).Select(s => s.Description)));
     Log($"expired: member 1 {await new MemberRepository().CheckIsExpiredMemberAPI(1)}, member 3 {await new MemberRepository().CheckIsExpiredMemberAPI(3)}");
 }
+
+// 8. Onboarding: the walkthrough page over the library's OnboardingViewModel, as a caller supplies it.
+Task Walkthrough() => Show("Walkthrough", new WalkthroughImage2Page { BindingContext = new OnboardingViewModel([
+    new() { Title = "Welcome", Subtitle = "Earn points at every outlet", ImagePath = "https://images.example/welcome.png" },
+    new() { Title = "Rewards", Subtitle = "Redeem points for vouchers", ImagePath = "https://images.example/rewards.png" },
+    new() { Title = "Book a room", Subtitle = "Pick an outlet, a time and a room", ImagePath = "https://images.example/booking.png" }]) });
 
 /// <summary>The example's app: the resources the library's XAML names, and a Shell whose routes include //VELRIMEX/LoginPage.</summary>
 sealed class LibraryApp : Application

@@ -69,7 +69,9 @@ public sealed partial class Host
         {
             if (nodes[i].Item == 0) { if (nodes[i].Line != null) text.AppendLine(nodes[i].Line); continue; }
             var item = nodes.Skip(i).TakeWhile(n => n.Item == nodes[i].Item).ToList();
-            text.AppendLine($"#{nodes[i].Item} " + string.Join(" | ", item.Select(n => n.Line).OfType<string>()));
+            // A carousel shows one slide at a time: the current one is marked.
+            var current = items[nodes[i].Item - 1] is { List: CarouselView carousel } slide && Equals(slide.Item, carousel.ItemsSource?.Cast<object>().ElementAtOrDefault(carousel.Position)) ? "*" : "";
+            text.AppendLine($"#{nodes[i].Item}{current} " + string.Join(" | ", item.Select(n => n.Line).OfType<string>()));
             i += item.Count - 1;
         }
         if (PendingDialog is { } dialog) text.AppendLine(dialog.ToString());
@@ -99,6 +101,10 @@ public sealed partial class Host
                 if (list.ItemsSource?.Cast<object>().Any() != true && list.EmptyView is { } empty)
                     if (empty is View view) Walk(view, item, selectedHeader, nodes); else nodes.Add(new Node(list, item, empty.ToString()));
                 return;
+            case ListView { IsGroupingEnabled: true } list:
+                // A grouped list shows each group's header row, then the group's items.
+                Realise(list, list.ItemsSource?.Cast<IEnumerable>().SelectMany(g => g.Cast<object>().Prepend(new GroupHeader(list, g))), list.ItemTemplate, selectedHeader, nodes);
+                return;
             case ListView list: Realise(list, list.ItemsSource, list.ItemTemplate, selectedHeader, nodes); return;
             case Layout layout when BindableLayout.GetItemsSource(layout) != null:
                 foreach (var child in layout.Children.OfType<View>())
@@ -119,18 +125,27 @@ public sealed partial class Host
         foreach (var gone in views.Keys.Except(objects).ToList()) views.Remove(gone);
         foreach (var obj in objects)
         {
+            var (header, context) = obj is GroupHeader h ? (h, h.Group) : (null, obj);
             if (!views.TryGetValue(obj, out var view))
             {
-                var content = (template is DataTemplateSelector selector ? selector.SelectTemplate(obj, list) : template)?.CreateContent();
-                if (content is BindableObject bindable) bindable.BindingContext = obj;
+                var use = header != null ? header.List.GroupHeaderTemplate : template;
+                var content = (use is DataTemplateSelector selector ? selector.SelectTemplate(context, list) : use)?.CreateContent();
+                if (content is BindableObject bindable) bindable.BindingContext = context;
                 view = content switch { View v => v, ViewCell cell => cell.View, _ => new Label { Text = obj.ToString() } };
-                view.BindingContext = obj;
+                view.BindingContext = context;
                 view.Parent = list;
                 views[obj] = view;
             }
+            if (header != null) { Walk(view, 0, selectedHeader, nodes); continue; }
             items.Add(new ListItem(list, obj, view));
             Walk(view, items.Count, selectedHeader, nodes);
         }
+    }
+
+    /// <summary>The header row of a group in a grouped list; without a header template it shows the GroupDisplayBinding.</summary>
+    record GroupHeader(ListView List, object Group)
+    {
+        public override string ToString() => $"{(List.GroupDisplayBinding is Binding { Path: { } path } ? Get(Group, path) : Group)}";
     }
 
     string? Line(Element e, string? selectedHeader)
