@@ -23,6 +23,7 @@ public class MemberJobsTests(ApiFixture api) : AppTest(api)
         var home = host.Run("click btnSign_in");
         Assert.Contains("(barcode 0123456789)", home);
         Assert.Contains("Voucher" + NL + "1" + NL + "Valid", home);
+        Assert.Contains("Points" + NL + "1500", home);
     }
 
     [Fact]

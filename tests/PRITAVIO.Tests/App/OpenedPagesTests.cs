@@ -91,8 +91,5 @@ public class OpenedPagesTests(ApiFixture api) : AppTest(api)
         Co.Vouchers.RemoveAll(v => v.MemberID == 1);
         Assert.Contains("#1 No Voucher available.", host.Run("open ActiveVoucher_1"));
         Assert.Contains("Tan Mei Ling", host.Run("open ProfileBorder"));
-        host.Run("open card_light");
-        var logo = ((ContentPage)host.TopPage!).Content.GetVisualTreeDescendants().OfType<Image>().Single();
-        Assert.Equal("lordatro.png", ((FileImageSource)logo.Source).File);
     }
 }

@@ -15,13 +15,4 @@ public class StartTests(ApiFixture api) : AppTest(api)
         Assert.Equal("//LoadingPage/LoginPage", Shell.Current.CurrentState.Location.OriginalString);
         Assert.IsType<LoginPage>(Shell.Current.CurrentPage);
     }
-
-    [Fact]
-    public void MemberSignsInAndSeesHomeWithNameAndPoints()
-    {
-        var screen = SignIn().Run("show");
-        Assert.Contains("== MainPage", screen);
-        Assert.Contains("Tan Mei Ling", screen);
-        Assert.Contains("1500", screen);
-    }
 }

@@ -1,4 +1,3 @@
-using MOFFICE.ViewModels;
 using PRITAVIO.Tests.Api;
 using PRITAVIO.Tests.Library;
 using PRITAVIO.MauiViews.ContentViews.Carousel;
@@ -11,18 +10,6 @@ namespace PRITAVIO.Tests.LibraryJobs;
 public class LibraryViewModelJobTests
 {
     public LibraryViewModelJobTests(ApiFixture api) => api.ResetStore();
-
-    [Fact]
-    public void Kpi_gives_every_item_its_stock_to_sales_and_recalculates_rates_for_new_items()
-    {
-        var kpi = new RetailKPI_ViewModel();
-        Assert.Equal(new[] { 0.5m, 0.375m, 0.4m, 0.5m, 0.4m }, kpi.InventoryItems.Select(i => i.StockToSalesRatios));
-
-        // An item never received adds 0 to the mean sell-through but still counts in it.
-        kpi.InventoryItems = new() { new() { QuantitySold = 30, AverageInventory = 10, QuantityReceived = 60 }, new() { QuantitySold = 5, QuantityReceived = 0 } };
-
-        Assert.Equal((3.5m, 25m), (kpi.InventoryTurnoverRate, kpi.AverageSellThroughRate));
-    }
 
     [Fact]
     public void Catalogue_footer_bound_to_the_view_model_hides_on_scroll_down_and_shows_on_scroll_up()

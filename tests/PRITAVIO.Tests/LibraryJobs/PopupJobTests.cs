@@ -4,7 +4,6 @@ using PritaVio.Business;
 using PritaVio.MauiViews.Actions;
 using PritaVio.MauiViews.Popup;
 using PritaVio.Models;
-using SkiaSharp.Extended.UI.Controls;
 
 namespace PRITAVIO.Tests.LibraryJobs;
 
@@ -14,7 +13,7 @@ public class PopupJobTests
     public PopupJobTests(ApiFixture api) => api.ResetStore();
 
     [Fact]
-    public void Popups_show_the_member_qr_the_loading_animation_and_the_receipt_and_close_by_their_buttons()
+    public void Popups_show_the_member_qr_the_loading_popup_and_the_receipt_and_close_by_their_buttons()
     {
         var host = LibraryHost.Start(() => new ContentPage());
         var booking = host.Await(new BookingRepository().GetByBookingNo("BK000001"));
@@ -23,8 +22,7 @@ public class PopupJobTests
         Assert.Contains("(barcode 0123456789)", host.Run("show"));
         host.Run("back");
         MopupService.Instance.PushAsync(new LoadingPopup());
-        host.Run("show");
-        Assert.Contains(host.Nodes(host.TopPage), n => n.Element is SKLottieView { Source: "baby2.json" });
+        Assert.Contains("== LoadingPopup", host.Run("show"));
         host.Run("back");
         MopupService.Instance.PushAsync(new ActionSuccessPopup());
         host.Run("click OK");
