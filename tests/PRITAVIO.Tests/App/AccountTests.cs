@@ -39,9 +39,7 @@ public class AccountTests(ApiFixture api) : AppTest(api)
         host.Run("tap Log In");
         Assert.Equal("Want to Log in Now ?", host.PendingDialog?.Message);
         host.Run("answer Yes");
-        host.Run("type entryUserName 0198765432");
-        host.Run("type entryPassword faiz2024");
-        host.Run("click btnSign_in");
+        LogIn(host, "0198765432", "faiz2024");
         // The tab's page was made for the guest: it now shows the member.
         var menu = host.Run("tab Membership");
         Assert.Contains("Ahmad Faiz bin Rahman", menu);
@@ -93,9 +91,7 @@ public class AccountTests(ApiFixture api) : AppTest(api)
         host.Run("answer OK");
         Assert.IsType<LoginPage>(host.TopPage);
         Assert.NotNull(Api.Store.Companies[80000].Members.Single(m => m.ID == 2).TerminationDate);
-        host.Run("type entryUserName 0198765432");
-        host.Run("type entryPassword faiz2024");
-        host.Run("click btnSign_in");
+        LogIn(host, "0198765432", "faiz2024");
         Assert.Equal("Invalid ID Or Password !", host.PendingDialog?.Message);
     }
 

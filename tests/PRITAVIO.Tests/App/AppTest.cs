@@ -39,9 +39,15 @@ public abstract class AppTest
     {
         var host = StartApp();
         host.Run("wait");
+        LogIn(host, code, password);
+        return host;
+    }
+
+    /// <summary>Types the code and password on the login page and clicks LOG IN; the screen after it.</summary>
+    protected static string LogIn(Host host, string code, string password)
+    {
         host.Run($"type entryUserName {code}");
         host.Run($"type entryPassword {password}");
-        host.Run("click btnSign_in");
-        return host;
+        return host.Run("click btnSign_in");
     }
 }

@@ -92,9 +92,7 @@ public class LoginJobsTests(ApiFixture api) : AppTest(api)
         Assert.Contains("== LoginPopup", host.Run("tap My Profile"));
         Assert.Contains("== LoginPage", host.Run("click LogIn Now"));
         Assert.Empty(Mopups.Services.MopupService.Instance.PopupStack);
-        host.Run("type entryUserName 0123456789");
-        host.Run("type entryPassword pass1234");
-        host.Run("click btnSign_in");
+        LogIn(host, "0123456789", "pass1234");
         Assert.Contains("Tan Mei Ling", host.Run("tab Home"));
     }
 
@@ -193,9 +191,7 @@ public class LoginJobsTests(ApiFixture api) : AppTest(api)
         host.Run("click SMS OTP");
         Assert.Equal("Account Not Exist !", Alert(host));
         Assert.Contains("== LoginPage", ResetPassword(host, "0198765432", "newpass1"));
-        host.Run("type entryUserName 0198765432");
-        host.Run("type entryPassword faiz2024");
-        host.Run("click btnSign_in");
+        LogIn(host, "0198765432", "faiz2024");
         Assert.Equal("Invalid ID Or Password !", Alert(host));
         host.Run("type entryPassword newpass1");
         Assert.Contains("Ahmad Faiz bin Rahman", host.Run("click btnSign_in"));

@@ -17,10 +17,8 @@ public class MemberJobsTests(ApiFixture api) : AppTest(api)
         var guest = host.Run("open LORDATRO.MainPage");
         Assert.Contains("(barcode https://shop.example/)" + NL + "Log In to Collect more rewards", guest);
         host.Run("back");
-        host.Run("type entryUserName 0123456789");
-        host.Run("type entryPassword pass1234");
         // BD000001 is valid today; FB000100 ended in January 2025.
-        var home = host.Run("click btnSign_in");
+        var home = LogIn(host, "0123456789", "pass1234");
         Assert.Contains("(barcode 0123456789)", home);
         Assert.Contains("Voucher" + NL + "1" + NL + "Valid", home);
         Assert.Contains("Points" + NL + "1500", home);
@@ -96,9 +94,7 @@ public class MemberJobsTests(ApiFixture api) : AppTest(api)
         host.Run("tab Membership");
         host.Run("tap Log out");
         host.Run("answer Yes");
-        host.Run("type entryUserName 0198765432");
-        host.Run("type entryPassword faiz2024");
-        host.Run("click btnSign_in");
+        LogIn(host, "0198765432", "faiz2024");
         host.Run("tab Rewards");
         Assert.DoesNotContain("Birthday", host.Run("tab Active"));
         Assert.Contains("(barcode RB000008)" + NL + "RB000008" + NL + "20% Off Room Booking", host.Run("tap #1"));
