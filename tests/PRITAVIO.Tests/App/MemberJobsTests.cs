@@ -105,10 +105,8 @@ public class MemberJobsTests(ApiFixture api) : AppTest(api)
     {
         var host = SignIn();
         host.Run("tab Membership");
-        var points = host.Run("tap History");
-        Assert.Contains("#1 Sales Earned | 20/11/2026 21:10:00 | MV01 | 1000" + NL + "#2 Redeemed 20% Off Room Booking | 02/06/2026 18:30:00 | MV01 | -700", points);
-        // The first commit's headers: purchases are under "Point".
-        Assert.Contains("#1 INV-MV01-000245 | 20/11/2026 21:10:00 | MV01 | RM 100.98" + NL + "#2 INV-SP01-000101", host.Run("tab Point"));
+        Assert.Contains("#1 INV-MV01-000245 | 20/11/2026 21:10:00 | MV01 | RM 100.98" + NL + "#2 INV-SP01-000101", host.Run("tap History"));
+        Assert.Contains("#1 Sales Earned | 20/11/2026 21:10:00 | MV01 | 1000" + NL + "#2 Redeemed 20% Off Room Booking | 02/06/2026 18:30:00 | MV01 | -700", host.Run("tab Point"));
     }
 
     [Fact]
