@@ -20,8 +20,8 @@ public partial class icon_menu : ContentView
     }
 
     /// <summary>
-    /// Both branches wipe the stored credentials, go back to the guest session and open the login
-    /// page modally; guest and member differ only in the prompt text. Nothing is cleared if the
+    /// Both branches wipe the stored credentials and open the login page modally; the member branch
+    /// also goes back to the guest session, which a guest already has. Nothing is cleared if the
     /// user answers No.
     /// </summary>
     private async void confirmLogout()
@@ -36,7 +36,6 @@ public partial class icon_menu : ContentView
                 Preferences.Set("UserCode", "");
                 Preferences.Set("UserPassword", "");
                 SecureStorage.Default.Remove("UserPassword");
-                (GlobalVariable.UserLogInID, GlobalVariable.UserLogInCode, GlobalVariable.UserLogInName, GlobalVariable.IsGuestLogin) = (-1, "", "Guest", true);
                 await Application.Current.MainPage.Navigation.PushModalAsync(new Views.Login.LoginPage());
             }
         }
