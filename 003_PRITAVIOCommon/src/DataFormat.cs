@@ -74,11 +74,11 @@ namespace PritaVio.Common
             }
 
             string newValue = "";
-            // The length check uses the trimmed text, but the padding and cutting below act on the
-            // untrimmed value.
+            // The length check uses the trimmed text, so text that fits once trimmed is returned
+            // trimmed; the padding and cutting below act on the untrimmed value.
             if (value.Trim().Length == totalLength)
             {
-                newValue = value;
+                newValue = value.Trim();
             }
             else if (value.Trim().Length < totalLength)
             {
