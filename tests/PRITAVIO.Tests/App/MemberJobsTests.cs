@@ -107,6 +107,13 @@ public class MemberJobsTests(ApiFixture api) : AppTest(api)
         host.Run("tab Membership");
         Assert.Contains("#1 INV-MV01-000245 | 20/11/2026 21:10:00 | MV01 | RM 100.98" + NL + "#2 INV-SP01-000101", host.Run("tap History"));
         Assert.Contains("#1 Sales Earned | 20/11/2026 21:10:00 | MV01 | 1000" + NL + "#2 Redeemed 20% Off Room Booking | 02/06/2026 18:30:00 | MV01 | -700", host.Run("tab Point"));
+        // Both lists change only on the UI thread.
+        var history = new PritaVio.MauiViews.ViewModels.PointViewModel();
+        var offThread = false;
+        history.PointItems.CollectionChanged += (_, _) => offThread |= host.Dispatcher.IsDispatchRequired;
+        history.TransactionDocHistory.CollectionChanged += (_, _) => offThread |= host.Dispatcher.IsDispatchRequired;
+        host.Run("wait");
+        Assert.Equal((false, 2), (offThread, history.TransactionDocHistory.Count));
     }
 
     [Fact]

@@ -15,12 +15,14 @@ public class FontIconsTests
         var counts = (Label)((Grid)grid.Children[1]).Children[0];
         var list = (ListView)grid.Children[2];
         Assert.Equal(["IonIcons", "MaterialDesign", "MaterialDesign2"], ((List<FontIconGroup>)list.ItemsSource).Select(g => g.GroupName));
-        Assert.Equal("34 StringIconsCount}", counts.FormattedText.ToString());
+        Assert.Equal("34 Icons", counts.FormattedText.ToString());
 
-        ((SearchBar)((Grid)((Border)grid.Children[0]).Content).Children[0]).Text = "e91";
+        var search = (SearchBar)((Grid)((Border)grid.Children[0]).Content).Children[0];
+        Assert.Equal("Search Icon", search.Placeholder);
+        search.Text = "e91";
 
         var icon = Assert.Single(Assert.Single((List<FontIconGroup>)list.ItemsSource));
-        Assert.Equal("1 StringIconsCount}", counts.FormattedText.ToString());
+        Assert.Equal("1 Icons", counts.FormattedText.ToString());
         var cell = (ViewCell)((DataTemplateSelector)list.ItemTemplate).SelectTemplate(icon, list).CreateContent();
         cell.BindingContext = icon;
         var glyph = (Label)((Layout)cell.View).Children[0];

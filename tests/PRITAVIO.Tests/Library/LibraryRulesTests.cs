@@ -22,9 +22,9 @@ public class LibraryRulesTests
 
         Assert.Equal(575m / 240m, kpi.InventoryTurnoverRate);
         Assert.Equal(83.18m, Math.Round(kpi.AverageSellThroughRate, 2));
-        Assert.Equal(2900m / 345m, kpi.AverageCostPerUnit);
+        Assert.Equal(207500m / 345m, kpi.AverageCostPerUnit);
         Assert.Equal(407500m / 575m, kpi.AverageSellingPrice);
-        Assert.Equal(42.86m, Math.Round(kpi.DeadStock, 2));
+        Assert.Equal(150.72m, Math.Round(kpi.DeadStock, 2));
         Assert.Equal(0.5m, kpi.InventoryItems[0].StockToSalesRatios);
 
         // An item never received adds 0 to the mean sell-through but still counts in it.

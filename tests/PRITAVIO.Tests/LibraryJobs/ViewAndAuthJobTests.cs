@@ -50,5 +50,11 @@ public class ViewAndAuthJobTests
         auth.Logout();
         Assert.False(Preferences.ContainsKey("AuthState"));
         Assert.False(host.Await(auth.IsAuthenticatedAsync()));
+
+        // A password kept in plain preferences is not read: only secure storage holds one.
+        Preferences.Set("RememberMe", "YES");
+        SecureStorage.Default.Remove("UserPassword");
+        Preferences.Set("UserPassword", "pass1234");
+        Assert.False(host.Await(auth.IsAuthenticatedAsync()));
     }
 }

@@ -184,14 +184,14 @@ namespace MOFFICE.ViewModels
         }
         private void Calculate_DeadStock()
         {
-            // The zero check on the first item's stock quantity prevents a division by zero below.
-            if (InventoryItems.Count > 0 && InventoryItems[0].TotalUnitStockQty != 0)
+            // The zero check on the total stock quantity prevents a division by zero below.
+            if (InventoryItems.Count > 0 && InventoryItems.Sum(item => item.TotalUnitStockQty) != 0)
             {
-                var agingDays = InventoryItems[0].StockAgingDays;
+                var agingDays = InventoryItems.Sum(item => item.StockAgingDays);
 
-                // Only the first item is read. The sample gives 30 / 70 * 100, about 42.86. The
-                // double result is cast back to decimal.
-                DeadStock = (decimal)(agingDays / (double)InventoryItems[0].TotalUnitStockQty * 100d);
+                // Every item counts. The sample gives 520 / 345 * 100, about 150.72. The double
+                // result is cast back to decimal.
+                DeadStock = (decimal)(agingDays / (double)InventoryItems.Sum(item => item.TotalUnitStockQty) * 100d);
             }
             else
             {
@@ -208,7 +208,7 @@ namespace MOFFICE.ViewModels
 
                 foreach (InventoryItem item in InventoryItems)
                 {
-                    totalCost += item.TotalUnitCost;
+                    totalCost += item.TotalUnitCost * item.TotalUnitStockQty;
                     totalStockQty += item.TotalUnitStockQty;
                 }
 
@@ -216,8 +216,8 @@ namespace MOFFICE.ViewModels
                 // by zero.
                 if (totalStockQty > 0)
                 {
-                    // This divides summed cost by summed stock quantity. The sample gives 2900 /
-                    // 345, about 8.41.
+                    // Each unit cost is weighted by its stock quantity. The sample gives 207500 /
+                    // 345, about 601.45.
                     AverageCostPerUnit = totalCost / totalStockQty; // weighted average
                 }
                 else

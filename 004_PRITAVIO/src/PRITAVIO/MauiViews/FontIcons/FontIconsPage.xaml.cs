@@ -953,7 +953,7 @@ public partial class FontIconsPage : global::Microsoft.Maui.Controls.ContentPage
 		searchBar.HeightRequest = 46.0;
 		searchBar.HorizontalOptions = 
 		global::Microsoft.Maui.Controls.LayoutOptions.FillAndExpand;
-		searchBar.Placeholder = "StringSearchIcon}";
+		searchBar.Placeholder = "Search Icon";
 		searchBar.SetDynamicResource(global::Microsoft.Maui.Controls.SearchBar.PlaceholderColorProperty, "BaseTextColor");
 		searchBar.TextChanged += 
 			Handle_TextChanged;
@@ -1004,7 +1004,7 @@ public partial class FontIconsPage : global::Microsoft.Maui.Controls.ContentPage
 								Text = " "
 							},
 							new global::Microsoft.Maui.Controls.
-							Span { FontFamily = "RegularFont", Text = "StringIconsCount}" }
+							Span { FontFamily = "RegularFont", Text = "Icons" }
 						}
 				}
 		};
@@ -1038,7 +1038,7 @@ public partial class FontIconsPage : global::Microsoft.Maui.Controls.ContentPage
 								Text = " "
 							},
 							new global::Microsoft.Maui.Controls.
-							Span { FontFamily = "RegularFont", Text = "StringFontsCount}" }
+							Span { FontFamily = "RegularFont", Text = "Fonts" }
 						}
 				}
 		};

@@ -14,7 +14,7 @@ public class AuthService
         if (Preferences.Get("RememberMe", "") == "YES")
         {
             string cCode = Preferences.Get("UserCode", "");
-            string cPassword = await SecureStorage.Default.GetAsync("UserPassword") ?? Preferences.Get("UserPassword", "");
+            string cPassword = await SecureStorage.Default.GetAsync("UserPassword") ?? "";
             var lRet = await new MemberRepository().PostMemberLoginAPI(cCode, cPassword);
 
             if (lRet != null)

@@ -44,7 +44,8 @@ namespace PritaVio.MauiViews.ViewModels
         void CreateDashboardItemCollection()
         {
             // Two independent loads run in parallel and each fetches the warehouse list on its
-            // own; whichever finishes first clears IsBusy while the other may still be running.
+            // own; IsBusy clears when the last of them has finished.
+            int loadsRunning = 2;
             Task.Run(async () =>
             {
                 IsBusy = true;
@@ -71,7 +72,7 @@ namespace PritaVio.MauiViews.ViewModels
                         }
                     }
 
-                    IsBusy = false;
+                    IsBusy = --loadsRunning > 0;
                 });
 
             });
@@ -109,7 +110,7 @@ namespace PritaVio.MauiViews.ViewModels
                         }
                     }
 
-                    IsBusy = false;
+                    IsBusy = --loadsRunning > 0;
                 });
 
             });

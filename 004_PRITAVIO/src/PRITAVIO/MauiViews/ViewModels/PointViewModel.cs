@@ -22,6 +22,8 @@ namespace PritaVio.MauiViews.ViewModels
         public ObservableCollection<PointModel> _PointItems = new();
          public ObservableCollection<PointModel> _transactionDocHistory = new();
         public ICommand TapCommand { get; private set; }
+        // Loads still running; changed only on the UI thread.
+        int _loadsRunning = 2;
 
         /// <summary>
         /// The command is created before the loads start so TapCommand is already set when the view
@@ -30,8 +32,7 @@ namespace PritaVio.MauiViews.ViewModels
         public PointViewModel()
         {
             CommandInit2();
-            // The two loads run concurrently and share IsBusy, so whichever finishes first clears
-            // it while the other may still be loading.
+            // The two loads run concurrently and share IsBusy, which clears when the last one ends.
             LoadPointHistory();
             LoadTransactionDocHistory(); 
         }
@@ -56,9 +57,6 @@ namespace PritaVio.MauiViews.ViewModels
             {
                 IsBusy = true;
                 List<MemberTransView> voucherList = await new MemberRepository().GetPointHitoryListByIDAPI(GlobalVariable.UserLogInID);
-                // Clear runs on the worker thread before the dispatch, so the bound collection is
-                // changed off the UI thread.
-                PointItems.Clear();
                 // The null-conditional keeps a null server result as null, so the add loop is
                 // skipped and the list stays empty.
                 voucherList = (voucherList?.OrderByDescending(item => item.TransDate)
@@ -66,6 +64,8 @@ namespace PritaVio.MauiViews.ViewModels
 
                 Application.Current.Dispatcher.Dispatch(() =>
                 {
+                    // The bound collection is changed only on the UI thread.
+                    PointItems.Clear();
                     if (voucherList != null)
                     {
                         foreach (var item in voucherList)
@@ -76,8 +76,8 @@ namespace PritaVio.MauiViews.ViewModels
                         }
                     }
                     // Inside the dispatched block so IsBusy clears only after the items are added
-                    // on the UI thread.
-                    IsBusy = false;
+                    // on the UI thread, and only once the other load has ended too.
+                    IsBusy = --_loadsRunning > 0;
                 });
             });
         }
@@ -89,7 +89,6 @@ namespace PritaVio.MauiViews.ViewModels
             {
                 IsBusy = true;
                 List<StdDocumentHeaderAndDTLInfo> tempSales = await new MemberRepository().GetSalesHistoryByMemberIDAPI(GlobalVariable.UserLogInID);
-            TransactionDocHistory.Clear();
                 // Newest first by document date: document numbers carry the outlet code, so they
                 // do not sort by time.
                 tempSales = (tempSales?.OrderByDescending(item => item.DocumentDate)
@@ -97,6 +96,7 @@ namespace PritaVio.MauiViews.ViewModels
 
                 Application.Current.Dispatcher.Dispatch(() =>
                 {
+                    TransactionDocHistory.Clear();
                     if (tempSales != null)
                     {
                         foreach (var item in tempSales)
@@ -106,7 +106,7 @@ namespace PritaVio.MauiViews.ViewModels
                             TransactionDocHistory.Add(new PritaVio.MauiViews.Models.PointModel { Title = item.DocumentNo, Icon = "\uF2BF", Warehouse = item.WarehouseCode, Point = "RM " + DataFormat.DecimalToText(item.TotalAmt, 2), Date = DataFormat.DateNullToFormatddmmyyyyTimeHHmmss(item.DocumentDate) });
                         }
                     }
-                    IsBusy = false;
+                    IsBusy = --_loadsRunning > 0;
                 });
             });
         }
