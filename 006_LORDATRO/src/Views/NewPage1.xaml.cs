@@ -32,16 +32,15 @@ namespace LORDATRO.Views
             using HttpClient client = new HttpClient();
 
             string response = await client.GetStringAsync(url);
-            // Relies on exact store page markup; if the markup changes, the method returns the
-            // sentinel text below.
+            // Relies on exact store page markup; if the markup changes, the method returns no
+            // version.
             string keyword = $"Current Version</div><span class=\"htlgb\"><div><span class=\"htlgb\">";
             int startIndex = response.IndexOf(keyword);
 
             if (startIndex == -1)
             {
-                // This sentinel is non-empty and differs from any real version, so the caller will
-                // prompt with it.
-                return "Version not found";
+                // Empty, so the caller finds no version and does not prompt.
+                return "";
             }
 
             startIndex += keyword.Length;
@@ -54,7 +53,8 @@ namespace LORDATRO.Views
 
         private async Task<string> GetLatestVersionFromAppStore()
         {
-            string appStoreUrl = "https://apps.apple.com/my/app/example-app/idYOUR_APP_STORE_ID";
+            // The store's lookup service answers JSON; the app's store page is HTML.
+            string appStoreUrl = "https://itunes.apple.com/lookup?id=YOUR_APP_STORE_ID";
 
             using HttpClient httpClient = new HttpClient();
 
@@ -67,6 +67,9 @@ namespace LORDATRO.Views
         }
 
 
+        // A missing part counts as 0, so "1.9.0" and "1.9" are the same version.
+        private static Version Full(Version v) => new(v.Major, v.Minor, Math.Max(v.Build, 0), Math.Max(v.Revision, 0));
+
         private async Task CheckForUpdateAsync()
         {
             string currentVersion = VersionTracking.CurrentVersion;
@@ -76,9 +79,9 @@ namespace LORDATRO.Views
             if (DeviceInfo.Platform == DevicePlatform.Android)
             {
                 appVersion = await GetLatestVersionFromPlayStore();
-                // Plain string inequality: "1.10" versus "1.9" prompts, as would an older store
-                // version.
-                if (!string.IsNullOrEmpty(appVersion) && appVersion != currentVersion)
+                // Compared as version numbers: only a newer store version prompts, so "1.10" is
+                // newer than "1.9".
+                if (!string.IsNullOrEmpty(appVersion) && Version.TryParse(appVersion, out var latest) && Version.TryParse(currentVersion, out var installed) && Full(latest) > Full(installed))
                 {
                     bool response = await DisplayAlert("Update Available", $"A new version ({appVersion}) is available. Do you want to update?", "Yes", "No");
                     if (response)
@@ -90,7 +93,7 @@ namespace LORDATRO.Views
             else if (DeviceInfo.Platform == DevicePlatform.iOS)
             {
                 appVersion = await GetLatestVersionFromAppStore();
-                if (!string.IsNullOrEmpty(appVersion) && appVersion != currentVersion)
+                if (!string.IsNullOrEmpty(appVersion) && Version.TryParse(appVersion, out var latest) && Version.TryParse(currentVersion, out var installed) && Full(latest) > Full(installed))
                 {
                     bool response = await DisplayAlert("Update Available", $"A new version ({appVersion}) is available. Do you want to update?", "Yes", "No");
                     if (response)

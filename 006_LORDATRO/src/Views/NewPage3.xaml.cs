@@ -80,7 +80,9 @@ namespace LORDATRO.Views
             }
 
             string remoteVersion = await GetLatestVersionAvailableOnStores();
-            VersionNumberIsLater(currentVersion, remoteVersion); 
+            // No version found (an empty text) means nothing to compare.
+            if (!string.IsNullOrEmpty(remoteVersion) && VersionNumberIsLater(currentVersion, remoteVersion))
+                await DisplayAlert("Update Available", $"A new version ({remoteVersion}) is available.", "OK");
         }
 
     }

@@ -98,6 +98,13 @@ public class MemberJobsTests(ApiFixture api) : AppTest(api)
         host.Run("tab Rewards");
         Assert.DoesNotContain("Birthday", host.Run("tab Active"));
         Assert.Contains("(barcode RB000008)" + NL + "RB000008" + NL + "20% Off Room Booking", host.Run("tap #1"));
+        // A failed request says so and does not leave the list dimmed under its loading screen.
+        PritaVio.Common.GlobalVariable.APIURI = "http://127.0.0.1:1/api";
+        host.Run("open ActiveVoucher_MM");
+        Assert.Equal("Unable to load your vouchers. Please try again.", host.PendingDialog?.Message);
+        host.Run("answer OK");
+        var view = host.Nodes(host.TopPage).Select(n => n.Element).OfType<LORDATRO.ContentViews.Reward.ActiveVoucher_MM>().Single();
+        Assert.Equal(1, view.FindByName<Grid>("Grid_ActiveVoucher_MM").Opacity);
     }
 
     [Fact]

@@ -26,7 +26,8 @@ public partial class ActiveVoucher_MM : ContentView
     public ActiveVoucher_MM()
     {
         InitializeComponent();
-        // The returned task is not awaited, so the constructor finishes before the list loads.
+        // The returned task is not awaited, so the constructor finishes before the list loads; a
+        // failed load is shown by GetVoucherItem itself.
         GetVoucherItem();
     }
 
@@ -57,7 +58,17 @@ public partial class ActiveVoucher_MM : ContentView
         // The grid is dimmed while loading and restored to full opacity once the list is bound.
         Grid_ActiveVoucher_MM.Opacity = 0.3;
 
-        var _tempVoucherIDList = await this._voucherListRepository.GetActiveListByMemberIDAPI(GlobalVariable.UserLogInID);
+        List<VoucherListView> _tempVoucherIDList;
+        try
+        {
+            _tempVoucherIDList = await this._voucherListRepository.GetActiveListByMemberIDAPI(GlobalVariable.UserLogInID);
+        }
+        catch (Exception)
+        {
+            // A failed request leaves the list empty and says so; the loading screen still clears below.
+            _tempVoucherIDList = new List<VoucherListView>();
+            await Application.Current.MainPage.DisplayAlert("Error", "Unable to load your vouchers. Please try again.", "OK");
+        }
 
 
 

@@ -81,6 +81,8 @@ namespace LORDATRO.Views.Login;
       }
       else if (e.NewTextValue?.Length == 0)
       {
+        // Back to the box before the one just cleared.
+        previousEntry = sender == Entry2 ? Entry1 : sender == Entry3 ? Entry2 : sender == Entry4 ? Entry3 : null;
         previousEntry?.Focus();
       }
     }

@@ -80,6 +80,8 @@ public partial class MobileVerificationPage : ContentPage
         }
         else if (e.NewTextValue?.Length == 0) // If deleting a character
         {
+            // Back to the box before the one just cleared.
+            previousEntry = sender == Entry2 ? Entry1 : sender == Entry3 ? Entry2 : sender == Entry4 ? Entry3 : null;
             previousEntry?.Focus();
         }
     }

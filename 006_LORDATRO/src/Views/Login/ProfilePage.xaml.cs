@@ -23,7 +23,7 @@ public partial class ProfilePage : ContentPage
     private async  void ShowMemberInfo()
     {
         // Starts from the constructor without being awaited, so the form can show empty fields
-        // until this completes.
+        // until this completes; the update button does nothing until then.
         memberinfo = await _memberRepository.GetMemberByIDAPI(PritaVio.Common.GlobalVariable.UserLogInID);
 
         entryFirstName.Text = memberinfo.Name;
@@ -61,6 +61,8 @@ public partial class ProfilePage : ContentPage
 
     async void btnComplete_Clicked(System.Object sender, System.EventArgs e)
     {
+        if (memberinfo == null)
+            return;
         if (await DisplayAlert("Question?", "Confirm Update ?", "Yes", "No") == true)
         {
             memberinfo.Name = entryFirstName.Text;

@@ -17,7 +17,7 @@ public partial class ProfileUpdatePage : ContentPage
     {
         InitializeComponent();
         // ShowMemberInfo is async void, so the constructor returns before the fields are filled;
-        // pressing COMPLETE before the load finishes finds memberinfo still null.
+        // COMPLETE does nothing until the member has loaded.
         ShowMemberInfo();
     }
     MemberRepository _memberRepository = new MemberRepository();
@@ -63,6 +63,8 @@ public partial class ProfileUpdatePage : ContentPage
 
     private async void btnComplete_Clicked(object sender, EventArgs e)
     {
+        if (memberinfo == null)
+            return;
         if (await DisplayAlert("Question?", "Confirm Update ?", "Yes", "No"))
         {
             // Read-only fields are copied back too, so the server receives every shown value, not
