@@ -67,7 +67,11 @@ namespace LORDATRO.Views
         }
 
 
-        // A missing part counts as 0, so "1.9.0" and "1.9" are the same version.
+        // Compared as version numbers, a missing part counting as 0: "1.10" is newer than "1.9", and
+        // "1.9.0" is the same version as "1.9". Text that is no version number is never newer.
+        private static bool IsNewer(string latest, string installed) =>
+            Version.TryParse(latest, out var l) && Version.TryParse(installed, out var i) && Full(l) > Full(i);
+
         private static Version Full(Version v) => new(v.Major, v.Minor, Math.Max(v.Build, 0), Math.Max(v.Revision, 0));
 
         private async Task CheckForUpdateAsync()
@@ -79,9 +83,8 @@ namespace LORDATRO.Views
             if (DeviceInfo.Platform == DevicePlatform.Android)
             {
                 appVersion = await GetLatestVersionFromPlayStore();
-                // Compared as version numbers: only a newer store version prompts, so "1.10" is
-                // newer than "1.9".
-                if (!string.IsNullOrEmpty(appVersion) && Version.TryParse(appVersion, out var latest) && Version.TryParse(currentVersion, out var installed) && Full(latest) > Full(installed))
+                // Only a newer store version prompts.
+                if (!string.IsNullOrEmpty(appVersion) && IsNewer(appVersion, currentVersion))
                 {
                     bool response = await DisplayAlert("Update Available", $"A new version ({appVersion}) is available. Do you want to update?", "Yes", "No");
                     if (response)
@@ -93,7 +96,7 @@ namespace LORDATRO.Views
             else if (DeviceInfo.Platform == DevicePlatform.iOS)
             {
                 appVersion = await GetLatestVersionFromAppStore();
-                if (!string.IsNullOrEmpty(appVersion) && Version.TryParse(appVersion, out var latest) && Version.TryParse(currentVersion, out var installed) && Full(latest) > Full(installed))
+                if (!string.IsNullOrEmpty(appVersion) && IsNewer(appVersion, currentVersion))
                 {
                     bool response = await DisplayAlert("Update Available", $"A new version ({appVersion}) is available. Do you want to update?", "Yes", "No");
                     if (response)

@@ -184,14 +184,15 @@ namespace MOFFICE.ViewModels
         }
         private void Calculate_DeadStock()
         {
+            var totalStockQty = InventoryItems.Sum(item => item.TotalUnitStockQty);
             // The zero check on the total stock quantity prevents a division by zero below.
-            if (InventoryItems.Count > 0 && InventoryItems.Sum(item => item.TotalUnitStockQty) != 0)
+            if (InventoryItems.Count > 0 && totalStockQty != 0)
             {
                 var agingDays = InventoryItems.Sum(item => item.StockAgingDays);
 
                 // Every item counts. The sample gives 520 / 345 * 100, about 150.72. The double
                 // result is cast back to decimal.
-                DeadStock = (decimal)(agingDays / (double)InventoryItems.Sum(item => item.TotalUnitStockQty) * 100d);
+                DeadStock = (decimal)(agingDays / (double)totalStockQty * 100d);
             }
             else
             {
