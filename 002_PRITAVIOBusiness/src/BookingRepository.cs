@@ -42,7 +42,7 @@ public class BookingRepository
             CheckInDateTime = bookingDate
         };
 
-        return await apiClient.PostListAsync<BookingDataInputPost, List<BookingRoomTypeMenu>>(query + "", post);
+        return await apiClient.PostListAsync<BookingDataInputPost, List<BookingRoomTypeMenu>>(query, post);
     }
     /// <summary>
     /// Posts a new booking and returns the booking summary the server sends back.
@@ -51,7 +51,7 @@ public class BookingRepository
     {
         var apiClient = new ApiClient<BookingSummaryView>(GlobalVariable.APIURI);
         var query = $"booking/PostBooking?CompanyID={GlobalVariable.CompanyID}";
-        return await apiClient.PostAsync<BookingAddNewPost, BookingSummaryView>(query + "", bookingAddNewPost);
+        return await apiClient.PostAsync<BookingAddNewPost, BookingSummaryView>(query, bookingAddNewPost);
     }
     /// <summary>
     /// bookingNo is concatenated into the query as given.
@@ -60,6 +60,6 @@ public class BookingRepository
     {
         var apiClient = new ApiClient<BookingSummaryView>(GlobalVariable.APIURI);
         var query = $"booking/GetByBookingNo?CompanyID={GlobalVariable.CompanyID}&bookingNo={bookingNo}";
-        return await apiClient.Get(query + "");
+        return await apiClient.Get(query);
     }
 }

@@ -15,7 +15,6 @@ public class CompanyMasterRepository
         var apiClient = new ApiClient<string>(GlobalVariable.APIURI);
         var query = "CompanyMaster/GetAppsVersion/" + GlobalVariable.CompanyID.ToString() + "/" + ntype;
         // The endpoint takes a POST with an empty string body and answers with the version string.
-        var response = await apiClient.PostAsync<string, string>(query, "");
-        return response;
+        return await apiClient.PostAsync<string, string>(query, "");
     }
 }
