@@ -180,7 +180,7 @@ namespace PritaVio.Common
         {
             // The exact format requires a time part after the date, so a bare eight-digit date
             // returns null. A null provider means the current culture.
-            if (DateTime.TryParseExact(yyyyMMdd, "yyyyMMdd HH:mm", null, System.Globalization.DateTimeStyles.None, out DateTime result))
+            if (DateTime.TryParseExact(yyyyMMdd, "yyyyMMdd HH:mm", null, DateTimeStyles.None, out DateTime result))
             {
                 return result;
             }
@@ -219,7 +219,7 @@ namespace PritaVio.Common
             if (!date.HasValue)
                 return "";
 
-            return Convert.ToDateTime(date).ToString("dd/MM/yyyy");
+            return date.Value.ToString("dd/MM/yyyy");
         }
 
         /// <summary>
