@@ -2,7 +2,7 @@ using Microsoft.Maui;
 
 namespace PritaVio;
 
-public partial class CViewCell : Microsoft.Maui.Controls.ViewCell
+public partial class CViewCell : ViewCell
 {
     public CViewCell()
 	{

@@ -72,7 +72,7 @@ namespace PritaVio.MauiViews.ViewModels
                         {
                             // Point is the transaction value with no decimals, for example 12.6
                             // shown as a rounded whole number.
-                            PointItems.Add(new PritaVio.MauiViews.Models.PointModel { Title = item.TransactionDescription, Icon = "\uF2BF", Warehouse = item.WarehouseCode, Point = DataFormat.DecimalToText(item.TransValue, 0), Date = DataFormat.DateNullToFormatddmmyyyyTimeHHmmss(item.TransDate) });
+                            PointItems.Add(new PointModel { Title = item.TransactionDescription, Icon = "\uF2BF", Warehouse = item.WarehouseCode, Point = DataFormat.DecimalToText(item.TransValue, 0), Date = DataFormat.DateNullToFormatddmmyyyyTimeHHmmss(item.TransDate) });
                         }
                     }
                     // Inside the dispatched block so IsBusy clears only after the items are added
@@ -103,7 +103,7 @@ namespace PritaVio.MauiViews.ViewModels
                         {
                             // The total is shown with two decimals and an RM prefix, for example
                             // 40 becomes "RM 40.00".
-                            TransactionDocHistory.Add(new PritaVio.MauiViews.Models.PointModel { Title = item.DocumentNo, Icon = "\uF2BF", Warehouse = item.WarehouseCode, Point = "RM " + DataFormat.DecimalToText(item.TotalAmt, 2), Date = DataFormat.DateNullToFormatddmmyyyyTimeHHmmss(item.DocumentDate) });
+                            TransactionDocHistory.Add(new PointModel { Title = item.DocumentNo, Icon = "\uF2BF", Warehouse = item.WarehouseCode, Point = "RM " + DataFormat.DecimalToText(item.TotalAmt, 2), Date = DataFormat.DateNullToFormatddmmyyyyTimeHHmmss(item.DocumentDate) });
                         }
                     }
                     IsBusy = --_loadsRunning > 0;

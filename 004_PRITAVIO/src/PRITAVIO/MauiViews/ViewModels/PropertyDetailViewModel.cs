@@ -37,7 +37,7 @@ namespace PritaVio.MauiViews.ViewModels
             {
                 await Task.Delay(500);
 
-                Microsoft.Maui.Controls.Application.Current.Dispatcher.Dispatch(() =>
+                Application.Current.Dispatcher.Dispatch(() =>
                 {
                     // FirstOrDefault leaves RealEstateProperty null when the service returns no
                     // properties, so bindings must tolerate null.

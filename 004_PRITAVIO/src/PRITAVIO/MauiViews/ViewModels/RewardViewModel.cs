@@ -63,7 +63,7 @@ namespace PritaVio.MauiViews.ViewModels
 
             // The list is built and assigned on the UI thread because RewardItems and IsBusy are
             // bound.
-            Microsoft.Maui.Controls.Application.Current.Dispatcher.Dispatch(() =>
+            Application.Current.Dispatcher.Dispatch(() =>
             {
                 List<VoucherData> DataList = new List<VoucherData>();
 
@@ -74,7 +74,7 @@ namespace PritaVio.MauiViews.ViewModels
                        VoucherData data = new VoucherData
                         {
                            Id = voucher.ID,
-                           CheckInDate = DataFormat.DateToFormatddmmyyyy(Convert.ToDateTime(voucher.CreationDate)),
+                           CheckInDate = DataFormat.DateToFormatddmmyyyy(voucher.CreationDate),
                            Title = voucher.Description,
                            BrandName = voucher.BrandName,
                            VoucherDescription = voucher.VoucherDescription,

@@ -83,7 +83,7 @@ namespace PritaVio.MauiViews.ViewModels
                 IsBusy = true;
                 List<string> listTimeSlot = await new BookingRepository().GetBookingTimeSlotListByWarehousePaxDateByAPI(_warehouseID, _totalPax, _bookingDate);
                 await Task.Delay(500);
-                Microsoft.Maui.Controls.Application.Current.Dispatcher.Dispatch(() =>
+                Application.Current.Dispatcher.Dispatch(() =>
                 {
                     // BookingSlot is rebuilt on each call; a null API result leaves it empty so
                     // the view shows no slots.
@@ -110,7 +110,7 @@ namespace PritaVio.MauiViews.ViewModels
                 IsBusy = true;
                 List<PritaVio.Models.BookingRoomTypeMenu> listRoomHours = await new BookingRepository().GetHourMenuByAPI(_warehouseID, _totalPax, _bookingDate);
                 await Task.Delay(500);
-                Microsoft.Maui.Controls.Application.Current.Dispatcher.Dispatch(() =>
+                Application.Current.Dispatcher.Dispatch(() =>
                 {
                     RoomHourSlots = new ObservableCollection<TimeSlotModel>();
 
