@@ -43,7 +43,7 @@ namespace PritaVio.MauiViews.ViewModels
                     {
                         // Only bookings with status 2000 are listed; any other status is silently
                         // dropped.
-                        foreach (var item in resultList.Where(x=>x.DocumentStatusID == 2000))
+                        foreach (var item in resultList.Where(x=>x.DocumentStatusID == (int)DocumentStatusEnum.OnBooking))
                         {
                             var itemobj = new VoucherData
                             {

@@ -89,7 +89,7 @@ namespace PritaVio.MauiViews.ViewModels
                         // ValueType 1 means a percentage voucher; every other value is shown as a
                         // fixed ringgit amount. Example: Value 15 gives "15.00 % Discount" for
                         // type 1, otherwise "RM15.00".
-                        if (voucher.ValueType == 1)
+                        if (voucher.ValueType == (int)VoucherMasterEnum.ValueType.Percentage)
                         {
                             // Percentage
                             data.VoucherAmount = DataFormat.DecimalToText(voucher.Value, 2) + " % Discount";
