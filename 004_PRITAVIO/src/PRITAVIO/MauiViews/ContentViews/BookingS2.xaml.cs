@@ -37,7 +37,7 @@ public partial class BookingS2 : ContentView
 			// template.
 			Label lbl = (Label)Selected.Content;
             TimeSlotSelected = lbl.Text;
-			lblTimeSeletedShow.Text = TimeSlotSelected;
+			lblTimeSelectedShow.Text = TimeSlotSelected;
 
 			// Selection state is only updated when ItemsSource is an ObservableCollection of
 			// TimeSlotModel; any other source leaves every highlight unchanged.

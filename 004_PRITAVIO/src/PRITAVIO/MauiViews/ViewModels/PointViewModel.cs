@@ -31,7 +31,7 @@ namespace PritaVio.MauiViews.ViewModels
         /// </summary>
         public PointViewModel()
         {
-            CommandInit2();
+            CommandInit();
             // The two loads run concurrently and share IsBusy, which clears when the last one ends.
             LoadPointHistory();
             LoadTransactionDocHistory(); 
@@ -56,19 +56,19 @@ namespace PritaVio.MauiViews.ViewModels
             Task.Run(async () =>
             {
                 IsBusy = true;
-                List<MemberTransView> voucherList = await new MemberRepository().GetPointHitoryListByIDAPI(GlobalVariable.UserLogInID);
+                List<MemberTransView> pointHistory = await new MemberRepository().GetPointHitoryListByIDAPI(GlobalVariable.UserLogInID);
                 // The null-conditional keeps a null server result as null, so the add loop is
                 // skipped and the list stays empty.
-                voucherList = (voucherList?.OrderByDescending(item => item.TransDate)
+                pointHistory = (pointHistory?.OrderByDescending(item => item.TransDate)
                        .ToList());
 
                 Application.Current.Dispatcher.Dispatch(() =>
                 {
                     // The bound collection is changed only on the UI thread.
                     PointItems.Clear();
-                    if (voucherList != null)
+                    if (pointHistory != null)
                     {
-                        foreach (var item in voucherList)
+                        foreach (var item in pointHistory)
                         {
                             // Point is the transaction value with no decimals, for example 12.6
                             // shown as a rounded whole number.
@@ -88,18 +88,18 @@ namespace PritaVio.MauiViews.ViewModels
             Task.Run(async () =>
             {
                 IsBusy = true;
-                List<StdDocumentHeaderAndDTLInfo> tempSales = await new MemberRepository().GetSalesHistoryByMemberIDAPI(GlobalVariable.UserLogInID);
+                List<StdDocumentHeaderAndDTLInfo> salesHistory = await new MemberRepository().GetSalesHistoryByMemberIDAPI(GlobalVariable.UserLogInID);
                 // Newest first by document date: document numbers carry the outlet code, so they
                 // do not sort by time.
-                tempSales = (tempSales?.OrderByDescending(item => item.DocumentDate)
+                salesHistory = (salesHistory?.OrderByDescending(item => item.DocumentDate)
                        .ToList());
 
                 Application.Current.Dispatcher.Dispatch(() =>
                 {
                     TransactionDocHistory.Clear();
-                    if (tempSales != null)
+                    if (salesHistory != null)
                     {
-                        foreach (var item in tempSales)
+                        foreach (var item in salesHistory)
                         {
                             // The total is shown with two decimals and an RM prefix, for example
                             // 40 becomes "RM 40.00".
@@ -111,7 +111,7 @@ namespace PritaVio.MauiViews.ViewModels
             });
         }
 
-        private void CommandInit2()
+        private void CommandInit()
         {
             // Builds the page from the tapped item's TargetType by reflection, so that type must
             // be a Page with a public parameterless constructor or the cast and creation throw.
