@@ -45,27 +45,27 @@ public class OpenedPagesTests(ApiFixture api) : AppTest(api)
     }
 
     [Fact]
-    public void NewPage2OffersOnlyANewerPublishedVersionAndStoreScrapesEndQuietly()
+    public void PublishedVersionPageOffersOnlyANewerVersionAndStoreScrapesEndQuietly()
     {
         var host = StartApp();
-        // NewPage2 runs as version "11"; the API's "2.9.4" is older than that.
-        Assert.DoesNotContain("!! alert", host.Run("open NewPage2"));
+        // PublishedVersionPage runs as version "11"; the API's "2.9.4" is older than that.
+        Assert.DoesNotContain("!! alert", host.Run("open PublishedVersionPage"));
         host.Run("back");
         Co.AppVersions["1"] = "12";
-        host.Run("open NewPage2");
+        host.Run("open PublishedVersionPage");
         Assert.Equal("A new version (12) is available. Do you want to update?", host.PendingDialog?.Message);
         Assert.Contains("[launcher] https://play.google.com/store/apps/details?id=YOUR_PLAY_STORE_APP_ID", host.Run("answer Yes"));
         host.Run("back");
         Co.AppVersions["1"] = "11";
-        Assert.DoesNotContain("!! alert", host.Run("open NewPage2"));
+        Assert.DoesNotContain("!! alert", host.Run("open PublishedVersionPage"));
         host.Run("back");
         GlobalVariable.APIURI = "http://127.0.0.1:1/api";
-        host.Run("open NewPage2");
+        host.Run("open PublishedVersionPage");
         Assert.Equal("Update Check Failed", host.PendingDialog?.Title);
         host.Run("answer OK");
         host.Run("back");
-        // NewPage1 and NewPage3 read store pages that cannot be reached here.
-        foreach (var page in new[] { "NewPage1", "NewPage3" })
+        // StoreUpdatePage and StoreVersionPage read store pages that cannot be reached here.
+        foreach (var page in new[] { "StoreUpdatePage", "StoreVersionPage" })
         {
             var screen = host.Run($"open {page}") + host.Run("wait");
             Assert.DoesNotContain("[error]", screen);

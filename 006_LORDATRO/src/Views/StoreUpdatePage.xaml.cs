@@ -10,13 +10,13 @@ using PritaVio.Business;
 
 namespace LORDATRO.Views
 {
-    public partial class NewPage1 : ContentPage
+    public partial class StoreUpdatePage : ContentPage
     {
         /// <summary>
         /// Page that compares the installed version with the store's listed version and offers to
         /// open the store when they differ.
         /// </summary>
-        public NewPage1()
+        public StoreUpdatePage()
         {
             InitializeComponent();
             // Not awaited, so the constructor returns at once; any exception from the check is not

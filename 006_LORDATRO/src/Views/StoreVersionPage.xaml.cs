@@ -2,9 +2,9 @@ using System.Text.RegularExpressions;
 
 namespace LORDATRO.Views
 {
-    public partial class NewPage3 : ContentPage
+    public partial class StoreVersionPage : ContentPage
     {
-        public NewPage3()
+        public StoreVersionPage()
         {
             InitializeComponent();
             // Neither call is awaited, so each runs its own store request and their exceptions go

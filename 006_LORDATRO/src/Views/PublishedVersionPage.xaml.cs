@@ -4,12 +4,12 @@ using Microsoft.Maui.Controls;
 
 namespace LORDATRO.Views
 {
-    public partial class NewPage2 : ContentPage
+    public partial class PublishedVersionPage : ContentPage
     {
         const string AppId = "https://play.google.com/store/apps/details?id=YOUR_PLAY_STORE_APP_ID";
         const string CurrentVersion = "11";
 
-        public NewPage2()
+        public PublishedVersionPage()
         {
             InitializeComponent();
         }
