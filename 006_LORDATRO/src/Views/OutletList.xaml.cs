@@ -157,8 +157,7 @@ public partial class OutletList : ContentPage
                 else if (DeviceInfo.Platform == DevicePlatform.Android)
                 {
                     var googleMapsUri = $"geo:{latitude},{longitude}?q={latitude},{longitude}({Uri.EscapeDataString(name)})";
-                    // Despite its name, this variable holds the Waze URI.
-                    var appleMapsUri = $"waze://?ll={latitude},{longitude}&navigate=yes"; // Assuming Waze as an alternative for Android
+                    var wazeUri = $"waze://?ll={latitude},{longitude}&navigate=yes"; // Assuming Waze as an alternative for Android
 
                     // The choices and their string comparisons must stay in step, as on iOS.
                     var action = await Application.Current.MainPage.DisplayActionSheet("Open with", "Cancel", null, "Google Maps", "Waze");
@@ -168,9 +167,9 @@ public partial class OutletList : ContentPage
                     }
                     else if (action == "Waze")
                     {
-                        if (await Microsoft.Maui.ApplicationModel.Launcher.CanOpenAsync(appleMapsUri))
+                        if (await Microsoft.Maui.ApplicationModel.Launcher.CanOpenAsync(wazeUri))
                         {
-                            await Microsoft.Maui.ApplicationModel.Launcher.OpenAsync(appleMapsUri);
+                            await Microsoft.Maui.ApplicationModel.Launcher.OpenAsync(wazeUri);
                         }
                         else
                         {

@@ -6,7 +6,7 @@ namespace LORDATRO.Views
 {
     public partial class PublishedVersionPage : ContentPage
     {
-        const string AppId = "https://play.google.com/store/apps/details?id=YOUR_PLAY_STORE_APP_ID";
+        const string StoreUrl = "https://play.google.com/store/apps/details?id=YOUR_PLAY_STORE_APP_ID";
         const string CurrentVersion = "11";
 
         public PublishedVersionPage()
@@ -27,7 +27,7 @@ namespace LORDATRO.Views
             try
             {
                 // Runs on every appearance, so returning to the page repeats the check.
-                await VersionChecker.CheckAndNavigate(AppId, CurrentVersion);
+                await VersionChecker.CheckAndNavigate(StoreUrl, CurrentVersion);
             }
             catch (Exception ex)
             {

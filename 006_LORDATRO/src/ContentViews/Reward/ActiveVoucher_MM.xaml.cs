@@ -34,11 +34,11 @@ public partial class ActiveVoucher_MM : ContentView
     async void VoucherClaim_Tapped(object sender, TappedEventArgs e)
     {
         _selectedVoucher = null;
-        var g = sender as Border;
-        if (g != null)
+        var tappedBorder = sender as Border;
+        if (tappedBorder != null)
         {
             // The tapped Border's BindingContext is the VoucherListView from the item template.
-            _selectedVoucher = g.BindingContext as VoucherListView;
+            _selectedVoucher = tappedBorder.BindingContext as VoucherListView;
             voucher_Barcode!.Value = _selectedVoucher.VoucherCode;
             lblVoucherCode.Text = _selectedVoucher.VoucherCode;
             lblVoucherDesc.Text = _selectedVoucher.Description;
@@ -58,15 +58,15 @@ public partial class ActiveVoucher_MM : ContentView
         // The grid is dimmed while loading and restored to full opacity once the list is bound.
         Grid_ActiveVoucher_MM.Opacity = 0.3;
 
-        List<VoucherListView> _tempVoucherIDList;
+        List<VoucherListView> voucherList;
         try
         {
-            _tempVoucherIDList = await this._voucherListRepository.GetActiveListByMemberIDAPI(GlobalVariable.UserLogInID);
+            voucherList = await this._voucherListRepository.GetActiveListByMemberIDAPI(GlobalVariable.UserLogInID);
         }
         catch (Exception)
         {
             // A failed request leaves the list empty and says so; the loading screen still clears below.
-            _tempVoucherIDList = new List<VoucherListView>();
+            voucherList = new List<VoucherListView>();
             await Application.Current.MainPage.DisplayAlert("Error", "Unable to load your vouchers. Please try again.", "OK");
         }
 
@@ -75,7 +75,7 @@ public partial class ActiveVoucher_MM : ContentView
         // StringValue is set before filtering, so every fetched voucher is formatted, including
         // ones dropped below; ValueType 1 shows as a percentage, any other value as an RM amount,
         // e.g. 12.5 gives "12.50 %" or "RM12.50".
-        foreach (var item in _tempVoucherIDList)
+        foreach (var item in voucherList)
         {
             if (item.ValueType == 1)
             {
@@ -91,7 +91,7 @@ public partial class ActiveVoucher_MM : ContentView
         DateTime currentDate = DateTime.Now;
         // Both bounds are inclusive and compared against local time including the time of day, so
         // a ValidToDate at midnight drops the voucher once that day begins.
-        _ListVoucherListView = new ObservableCollection<VoucherListView>(_tempVoucherIDList
+        _ListVoucherListView = new ObservableCollection<VoucherListView>(voucherList
        .Where(x => currentDate >= x.ValidFromDate && currentDate <= x.ValidToDate)
        .ToList());
 

@@ -51,11 +51,11 @@ public partial class RewardMaster_1 : ContentView
   {
     _selectedObj = null;
 
-    var selectedState = sender as Border;
+    var tappedBorder = sender as Border;
 
-    if (selectedState != null) 
+    if (tappedBorder != null) 
     {
-       _selectedObj = selectedState.BindingContext as VoucherData;
+       _selectedObj = tappedBorder.BindingContext as VoucherData;
 
             // PushAsync is not awaited, so a quick second tap can push another detail page.
             Navigation.PushAsync(new RewardDetail(_selectedObj));

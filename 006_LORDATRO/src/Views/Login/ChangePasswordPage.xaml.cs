@@ -26,8 +26,8 @@ public partial class ChangePasswordPage : ContentPage
     private async void NewPass_Clicked(object sender, EventArgs e)
     {
 
-        var __response = await new MemberRepository().GetMemberByCodeAPI(_userPost.userCode);
-        if (__response == null)
+        var member = await new MemberRepository().GetMemberByCodeAPI(_userPost.userCode);
+        if (member == null)
         {
             await DisplayAlert("Alert", "Account Not Exist !", "OK");
             return;
@@ -41,9 +41,9 @@ public partial class ChangePasswordPage : ContentPage
 
         _userPost.password = entryNewPassword.Text;
 
-        var __result = await _memberRepository.PostMemberResetPasswordAPI(_userPost);
+        var result = await _memberRepository.PostMemberResetPasswordAPI(_userPost);
 
-        if (__result == null)
+        if (result == null)
         {
             await this.DisplayAlert("Alert", "Update Failed !", "OK");
             return;

@@ -42,8 +42,8 @@ public partial class MobileVerificationPage : ContentPage
         if (isFirstLoad)
         {
             isFirstLoad = false;
-            var SMSresult = string.IsNullOrEmpty(await _OTPRepository.PostSMSVerification(_userPost));
-            if (SMSresult)
+            var smsFailed = string.IsNullOrEmpty(await _OTPRepository.PostSMSVerification(_userPost));
+            if (smsFailed)
             {
                 await DisplayAlert("Alert", "Failed Send SMS Verification !", "OK");
                 await Navigation.PopModalAsync();

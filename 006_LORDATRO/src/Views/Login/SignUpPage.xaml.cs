@@ -59,26 +59,26 @@ public partial class SignUpPage : ContentPage
 
         // The form uses manual commit, so edits live on the SignUpFormModel set in the constructor
         // and are read here directly without committing.
-        var signUpForm = this.signUpForm.DataObject as SignUpFormModel;
+        var signupModel = signUpForm.DataObject as SignUpFormModel;
 
-        if (String.IsNullOrEmpty(signUpForm.FullName))
+        if (String.IsNullOrEmpty(signupModel.FullName))
         {
             await DisplayAlert("Alert", "Invalid Name !", "OK");
             return;
         }
-        if (String.IsNullOrEmpty(signUpForm.Password))
+        if (String.IsNullOrEmpty(signupModel.Password))
         {
             await DisplayAlert("Alert", "Invalid Password !", "OK");
             return;
         }
-        if (String.IsNullOrEmpty(signUpForm.RetypePassword))
+        if (String.IsNullOrEmpty(signupModel.RetypePassword))
         {
             await DisplayAlert("Alert", "Invalid Retype Password !", "OK");
             return;
         }
         // Ordinal comparison: passwords differing only in case or whitespace are rejected as a
         // mismatch.
-        if (signUpForm.Password != signUpForm.RetypePassword)
+        if (signupModel.Password != signupModel.RetypePassword)
         {
             await DisplayAlert("Alert", "Password Not Match !", "OK");
             return;
@@ -87,8 +87,8 @@ public partial class SignUpPage : ContentPage
         // page cannot be built without it.
         var memberinfo = new MemberInfo() 
         {
-                Name = signUpForm.FullName,
-                Password = signUpForm.Password,
+                Name = signupModel.FullName,
+                Password = signupModel.Password,
                 Phone = _userPost.userPhone,
         };
 

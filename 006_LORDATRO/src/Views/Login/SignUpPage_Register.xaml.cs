@@ -28,12 +28,12 @@ public partial class SignUpPage_Register : ContentPage
     {
         if (e.Item != null && e.Item.FieldName == nameof(PritaVio.MauiViews.Models.SignUpFormModel.BirthDate))
         {
-            if (e.Item as DevExpress.Maui.DataForm.DataFormDateItem is DevExpress.Maui.DataForm.DataFormDateItem ee)
+            if (e.Item as DevExpress.Maui.DataForm.DataFormDateItem is DevExpress.Maui.DataForm.DataFormDateItem dateItem)
             {
                 // Runs only for items the form generates itself; the date item declared in XAML
                 // may keep its own "dd/MM/yyyy" format, so the two can differ.
-                ee.DisplayFormat = "dd, MM, yyyy";
-                ee.PickerDisplayDate = new DateTime(1999, 9, 2);
+                dateItem.DisplayFormat = "dd, MM, yyyy";
+                dateItem.PickerDisplayDate = new DateTime(1999, 9, 2);
             }
 
         }
