@@ -102,7 +102,7 @@ public partial class icon_menu : ContentView
 
     }
 
-    private void Outlet_Tapped(object sender, TappedEventArgs e)
+    private void MemberTier_Tapped(object sender, TappedEventArgs e)
     {
         Navigation.PushAsync(new Views.MemberTier());
     }

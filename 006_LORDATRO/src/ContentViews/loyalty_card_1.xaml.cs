@@ -28,11 +28,11 @@ public partial class loyalty_card_1 : ContentView
             lblMemberName.Text = member.Name;
 
             // The barcode encodes the phone number, replacing the XAML placeholder value.
-            voucher_Barcode.Value = member.Phone;
+            member_Barcode.Value = member.Phone;
         } else {
             // With no member, the card shows a sign-in prompt and a shop link instead.
             lblMemberName.Text = $"Log In to Collect more rewards";
-            voucher_Barcode.Value = "https://shop.example/";
+            member_Barcode.Value = "https://shop.example/";
         }
 
     }

@@ -21,6 +21,6 @@ public partial class ExpiredVoucher_1 : ContentView
     {
         var VoucherListData = await new VoucherListRepository().GetActiveListByMemberIDAPI(GlobalVariable.UserLogInID);
         DateTime currentDate = DateTime.Now;
-        ActiveVoucherListView_Expired.ItemsSource = VoucherListData.Where(x => (currentDate < x.ValidFromDate) || (currentDate > x.ValidToDate)).ToList();
+        ExpiredVoucherListView.ItemsSource = VoucherListData.Where(x => (currentDate < x.ValidFromDate) || (currentDate > x.ValidToDate)).ToList();
     }
 }
