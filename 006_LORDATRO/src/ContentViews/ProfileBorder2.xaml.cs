@@ -29,7 +29,7 @@ public partial class ProfileBorder2 : ContentView
         if (memberInfo != null)
         {
             // Points are shown with zero decimal places.
-            lblMemberPoint.Text = DataFormat.DecimalToText((decimal)memberInfo.TotalAvailablePoint, 0);
+            lblMemberPoint.Text = DataFormat.DecimalToText(memberInfo.TotalAvailablePoint, 0);
         }
     }
 

@@ -38,7 +38,7 @@ public partial class ProfilePage : ContentPage
         // that value as the birth date.
         if (memberinfo.DOB != null)
         {
-            pickerBirthDate.Date = (DateTime)memberinfo.DOB;
+            pickerBirthDate.Date = memberinfo.DOB;
         }
 
         // Gender 0 maps to "Male"; every other stored value shows as "Female".

@@ -28,7 +28,7 @@ public partial class SignUpPage_Register : ContentPage
     {
         if (e.Item != null && e.Item.FieldName == nameof(PritaVio.MauiViews.Models.SignUpFormModel.BirthDate))
         {
-            if (e.Item as DevExpress.Maui.DataForm.DataFormDateItem is DevExpress.Maui.DataForm.DataFormDateItem dateItem)
+            if (e.Item is DevExpress.Maui.DataForm.DataFormDateItem dateItem)
             {
                 // Runs only for items the form generates itself; the date item declared in XAML
                 // may keep its own "dd/MM/yyyy" format, so the two can differ.
