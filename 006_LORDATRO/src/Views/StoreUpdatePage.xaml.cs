@@ -61,9 +61,7 @@ namespace LORDATRO.Views
             JObject jsonResponse = JObject.Parse(await httpClient.GetStringAsync(appStoreUrl));
             // Null-conditional chain yields null when "results" is absent, which the caller treats
             // as no update.
-            string versionNumber = jsonResponse["results"]?[0]?["version"]?.ToString().Trim();
-
-            return versionNumber;
+            return jsonResponse["results"]?[0]?["version"]?.ToString().Trim();
         }
 
 

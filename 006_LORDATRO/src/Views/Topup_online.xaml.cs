@@ -13,38 +13,32 @@ public partial class Topup_online : ContentPage
 
     private void RM5_clicked(object sender, EventArgs e)
     {
-        int topup_num = 5;
-        topup_amount.Value = topup_num;
+        topup_amount.Value = 5;
     }
 
     private void RM10_clicked(object sender, EventArgs e)
     {
-        int topup_num = 10;
-        topup_amount.Value = topup_num;
+        topup_amount.Value = 10;
     }
 
     private void RM20_clicked(object sender, EventArgs e)
     {
-        int topup_num = 20;
-        topup_amount.Value = topup_num;
+        topup_amount.Value = 20;
     }
 
     private void RM50_clicked(object sender, EventArgs e)
     {
-        int topup_num = 50;
-        topup_amount.Value = topup_num;
+        topup_amount.Value = 50;
     }
 
     private void RM100_clicked(object sender, EventArgs e)
     {
-        int topup_num = 100;
-        topup_amount.Value = topup_num;
+        topup_amount.Value = 100;
     }
 
     private void RM200_clicked(object sender, EventArgs e)
     {
-        int topup_num = 200;
-        topup_amount.Value = topup_num;
+        topup_amount.Value = 200;
     }
 
     /// <summary>

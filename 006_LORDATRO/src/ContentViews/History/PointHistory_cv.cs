@@ -41,7 +41,6 @@ namespace LORDATRO.ContentViews.History
             // Width uses the same pixel-to-unit conversion but with no offset. For example, 1080
             // px at density 3.0 gives 360.
             DeviceWidth = Microsoft.Maui.Devices.DeviceDisplay.MainDisplayInfo.Width / Microsoft.Maui.Devices.DeviceDisplay.MainDisplayInfo.Density;
-            return;
         }
 
         /// <summary>
