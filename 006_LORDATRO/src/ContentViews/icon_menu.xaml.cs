@@ -10,7 +10,7 @@ public partial class icon_menu : ContentView
 
         // The label is set once at construction, so it won't follow a later change of guest state
         // while this view stays alive.
-        if (PritaVio.Common.GlobalVariable.IsGuestLogin==true)
+        if (GlobalVariable.IsGuestLogin==true)
         {
             lbllogin.Text = "Log In";
         }
@@ -26,7 +26,7 @@ public partial class icon_menu : ContentView
     /// </summary>
     private async void confirmLogout()
     {
-        if (PritaVio.Common.GlobalVariable.IsGuestLogin == true)
+        if (GlobalVariable.IsGuestLogin == true)
         {
             bool answer = await Shell.Current.DisplayAlert("Question?", "Want to Log in Now ?", "Yes", "No");
             if (answer == true)
@@ -76,7 +76,7 @@ public partial class icon_menu : ContentView
     private void MyProfile_Tapped(object sender, TappedEventArgs e)
     {
         // Guests get a sign-in popup instead of the profile page, which needs a member account.
-        if (PritaVio.Common.GlobalVariable.IsGuestLogin == true)
+        if (GlobalVariable.IsGuestLogin == true)
         {
             Mopups.Services.MopupService.Instance.PushAsync(new popup.LoginPopup());
         }

@@ -23,7 +23,7 @@ public partial class SignUpPage : ContentPage
     {
         InitializeComponent();
 
-        signUpForm.DataObject = new PritaVio.MauiViews.Models.SignUpFormModel();
+        signUpForm.DataObject = new SignUpFormModel();
         signUpForm.GeneratePropertyItem += SignUpForm_GeneratePropertyItem;
         _userPost = userPost;
     }
