@@ -77,7 +77,7 @@ public partial class ActiveVoucher_MM : ContentView
         // e.g. 12.5 gives "12.50 %" or "RM12.50".
         foreach (var item in voucherList)
         {
-            if (item.ValueType == 1)
+            if (item.ValueType == (int)VoucherMasterEnum.ValueType.Percentage)
             {
                 item.StringValue = DataFormat.DecimalToText(item.Value, 2) + " %";
             }

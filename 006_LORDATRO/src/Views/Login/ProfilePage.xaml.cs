@@ -1,5 +1,6 @@
 using Microsoft.Maui.Controls;
 using PritaVio.Business;
+using PritaVio.Common;
 using PritaVio.Models;
 using System;
 using System.Text.RegularExpressions;
@@ -42,7 +43,7 @@ public partial class ProfilePage : ContentPage
         }
 
         // Gender 0 maps to "Male"; every other stored value shows as "Female".
-        if (memberinfo.Gender == 0)
+        if (memberinfo.Gender == (int)GenderEnum.Male)
         {
             comboGender.SelectedItem = "Male";
         }
@@ -77,11 +78,11 @@ public partial class ProfilePage : ContentPage
             // Anything other than the "Male" item, including no selection, is saved as 1.
             if ((string)comboGender.SelectedItem == "Male")
             {
-                memberinfo.Gender = 0;
+                memberinfo.Gender = (int)GenderEnum.Male;
             }
             else
             {
-                memberinfo.Gender = 1;
+                memberinfo.Gender = (int)GenderEnum.Female;
             }
 
             // A null result counts as failure; the page stays open so the user can retry.

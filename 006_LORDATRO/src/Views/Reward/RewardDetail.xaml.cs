@@ -37,7 +37,7 @@ public partial class RewardDetail : ContentPage
                 List<VoucherMasterOption> _voucherMasterOptionList = await _voucherMasterOptionRepository.GetListByVoucherMasterIDAPI(_voucherDataObj.Id);
                 if (_voucherMasterOptionList != null && _voucherMasterOptionList.Count > 0)
                 {
-                    foreach (VoucherMasterOption item in _voucherMasterOptionList.Where(x => x.Type == 0))
+                    foreach (VoucherMasterOption item in _voucherMasterOptionList.Where(x => x.Type == (short)VoucherMasterOptionTypeEnum.TermAndConditions))
                     {
                         lblTermAndCondition.Text = item.Remarks;
                         break;

@@ -38,7 +38,7 @@ public partial class ProfileUpdatePage : ContentPage
             pickerBirthDate.Date = memberinfo .DOB;
         // Gender 0 shows as "Male" and every other value as "Female", matching how the click
         // handler writes it back.
-        if(memberinfo .Gender ==0)
+        if(memberinfo .Gender ==(int)GenderEnum.Male)
         {
             comboGender .SelectedItem = "Male";
         }
@@ -82,11 +82,11 @@ public partial class ProfileUpdatePage : ContentPage
             // mapping must stay in step with ShowMemberInfo.
             if ((string)comboGender.SelectedItem == "Male")
             {
-                memberinfo.Gender = 0;
+                memberinfo.Gender = (int)GenderEnum.Male;
             }
             else
             {
-                memberinfo.Gender = 1;
+                memberinfo.Gender = (int)GenderEnum.Female;
             }    
             // A null result means the update failed; the page only closes after a non-null result
             // and the success alert has been dismissed.
