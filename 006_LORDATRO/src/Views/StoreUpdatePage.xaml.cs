@@ -65,13 +65,6 @@ namespace LORDATRO.Views
         }
 
 
-        // Compared as version numbers, a missing part counting as 0: "1.10" is newer than "1.9", and
-        // "1.9.0" is the same version as "1.9". Text that is no version number is never newer.
-        private static bool IsNewer(string latest, string installed) =>
-            Version.TryParse(latest, out var l) && Version.TryParse(installed, out var i) && Full(l) > Full(i);
-
-        private static Version Full(Version v) => new(v.Major, v.Minor, Math.Max(v.Build, 0), Math.Max(v.Revision, 0));
-
         private async Task CheckForUpdateAsync()
         {
             string currentVersion = VersionTracking.CurrentVersion;
@@ -82,7 +75,7 @@ namespace LORDATRO.Views
             {
                 appVersion = await GetLatestVersionFromPlayStore();
                 // Only a newer store version prompts.
-                if (!string.IsNullOrEmpty(appVersion) && IsNewer(appVersion, currentVersion))
+                if (!string.IsNullOrEmpty(appVersion) && VersionChecker.IsNewer(appVersion, currentVersion))
                 {
                     bool response = await DisplayAlert("Update Available", $"A new version ({appVersion}) is available. Do you want to update?", "Yes", "No");
                     if (response)
@@ -94,7 +87,7 @@ namespace LORDATRO.Views
             else if (DeviceInfo.Platform == DevicePlatform.iOS)
             {
                 appVersion = await GetLatestVersionFromAppStore();
-                if (!string.IsNullOrEmpty(appVersion) && IsNewer(appVersion, currentVersion))
+                if (!string.IsNullOrEmpty(appVersion) && VersionChecker.IsNewer(appVersion, currentVersion))
                 {
                     bool response = await DisplayAlert("Update Available", $"A new version ({appVersion}) is available. Do you want to update?", "Yes", "No");
                     if (response)

@@ -21,9 +21,20 @@ public static class VersionChecker
         }
     }
 
-    private static Version ToVersion(string text)
+    // Compared as version numbers, a missing part counting as 0: "1.10" is newer than "1.9", and
+    // "1.9.0" is the same version as "1.9". Text that is no version number is never newer.
+    internal static bool IsNewer(string latest, string installed) =>
+        Version.TryParse(Dotted(latest), out var l) && Version.TryParse(Dotted(installed), out var i) && Full(l) > Full(i);
+
+    // Throws on text that is no version number, so the caller can report the failed check.
+    private static Version ToVersion(string text) => Full(Version.Parse(Dotted(text)));
+
+    // A single number is a major version: "11" is "11.0".
+    private static string Dotted(string text)
     {
         text = text.Trim();
-        return Version.Parse(text.Contains('.') ? text : text + ".0");
+        return text.Contains('.') ? text : text + ".0";
     }
+
+    private static Version Full(Version v) => new(v.Major, v.Minor, Math.Max(v.Build, 0), Math.Max(v.Revision, 0));
 }

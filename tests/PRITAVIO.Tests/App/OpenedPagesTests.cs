@@ -59,6 +59,9 @@ public class OpenedPagesTests(ApiFixture api) : AppTest(api)
         Co.AppVersions["1"] = "11";
         Assert.DoesNotContain("!! alert", host.Run("open PublishedVersionPage"));
         host.Run("back");
+        Co.AppVersions["1"] = "11.0.0";
+        Assert.DoesNotContain("!! alert", host.Run("open PublishedVersionPage"));
+        host.Run("back");
         GlobalVariable.APIURI = "http://127.0.0.1:1/api";
         host.Run("open PublishedVersionPage");
         Assert.Equal("Update Check Failed", host.PendingDialog?.Title);
