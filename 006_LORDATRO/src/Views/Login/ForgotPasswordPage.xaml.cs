@@ -17,8 +17,6 @@ namespace LORDATRO.Views.Login;
 
 	public partial class ForgotPasswordPage : ContentPage
   {
-    private Entry previousEntry;
-
     private UserPost _userPost;
 
     private OTPRepository _OTPRepository = new OTPRepository();
@@ -66,7 +64,6 @@ namespace LORDATRO.Views.Login;
       if (e.NewTextValue?.Length == 1)
       {
         Entry currentEntry = (Entry)sender;
-        previousEntry = currentEntry;
 
         Entry nextEntry = null;
         if (currentEntry == Entry1)
@@ -82,7 +79,7 @@ namespace LORDATRO.Views.Login;
       else if (e.NewTextValue?.Length == 0)
       {
         // Back to the box before the one just cleared.
-        previousEntry = sender == Entry2 ? Entry1 : sender == Entry3 ? Entry2 : sender == Entry4 ? Entry3 : null;
+        Entry previousEntry = sender == Entry2 ? Entry1 : sender == Entry3 ? Entry2 : sender == Entry4 ? Entry3 : null;
         previousEntry?.Focus();
       }
     }

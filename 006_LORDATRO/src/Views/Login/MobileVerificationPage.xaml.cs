@@ -16,7 +16,6 @@ public partial class MobileVerificationPage : ContentPage
     OTPRepository _OTPRepository = new OTPRepository();
 
     UserPost _userPost;
-    Entry previousEntry;
     string _entryPhone;
     // Track if the page is appearing for the first time
     private bool isFirstLoad = true;
@@ -56,7 +55,6 @@ public partial class MobileVerificationPage : ContentPage
         {
             var currentEntry = (Entry)sender;
 
-            previousEntry = currentEntry;
 
 
 
@@ -81,7 +79,7 @@ public partial class MobileVerificationPage : ContentPage
         else if (e.NewTextValue?.Length == 0) // If deleting a character
         {
             // Back to the box before the one just cleared.
-            previousEntry = sender == Entry2 ? Entry1 : sender == Entry3 ? Entry2 : sender == Entry4 ? Entry3 : null;
+            Entry previousEntry = sender == Entry2 ? Entry1 : sender == Entry3 ? Entry2 : sender == Entry4 ? Entry3 : null;
             previousEntry?.Focus();
         }
     }
