@@ -186,7 +186,7 @@ namespace MOFFICE.ViewModels
         {
             var totalStockQty = InventoryItems.Sum(item => item.TotalUnitStockQty);
             // The zero check on the total stock quantity prevents a division by zero below.
-            if (InventoryItems.Count > 0 && totalStockQty != 0)
+            if (totalStockQty != 0)
             {
                 var agingDays = InventoryItems.Sum(item => item.StockAgingDays);
 
